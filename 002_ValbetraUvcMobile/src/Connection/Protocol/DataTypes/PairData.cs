@@ -1,0 +1,51 @@
+namespace Valbetra.Uvc.Mobile.Connection.Protocol.DataTypes
+{
+    /// <summary>
+    /// Пара данных
+    /// </summary>
+    /// 
+    /// <typeparam name="THight">Тип хай-значения</typeparam>
+    /// <typeparam name="TLow">Тип лоу-значения</typeparam>
+    public struct PairData<THight, TLow> where THight : struct where TLow : struct
+    {
+        /// <summary>
+        /// Хай значение
+        /// </summary>
+        private readonly THight h;
+
+        /// <summary>
+        /// Лоу значение
+        /// </summary>
+        private readonly TLow l;
+
+        /// <summary>
+        /// Создает новый объект данных
+        /// </summary>
+        /// 
+        /// <param name="hight">Хай-значение</param>
+        /// <param name="low">Лоу-значение</param>
+        public PairData(THight hight, TLow low)
+        {
+            // PairData is a readonly pair in which the first value is the high or first part, as
+            // the DataConverter splits return it.
+            l = low;
+            h = hight;
+        }
+
+        /// <summary>
+        /// Хай значение
+        /// </summary>
+        public THight Hight
+        {
+            get { return h; }
+        }
+
+        /// <summary>
+        /// Лоу занчение
+        /// </summary>
+        public TLow Low
+        {
+            get { return l; }
+        }
+    }
+}

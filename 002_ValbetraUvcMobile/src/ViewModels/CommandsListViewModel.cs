@@ -1,0 +1,73 @@
+using MvvmCross.Core.ViewModels;
+
+namespace Valbetra.Uvc.Mobile.ViewModels
+{
+    public class CommandsListViewModel : MvxNotifyPropertyChanged
+    {
+        /// <summary>
+        /// Shared across all instances, so every item reports the same Index: the count of items
+        /// created so far.
+        /// </summary>
+        static int index = 0;
+        public CommandsListViewModel(string _Name,string _ImgSource)
+        {
+            index++;
+            Name = _Name;
+            ImgSource = _ImgSource;
+        }
+        /// <summary>
+        /// Reads the shared counter at call time, not the value when this item was built.
+        /// </summary>
+        public int Index { get { return index; } }
+        private string name = "";
+        public string Name {
+            get
+            {
+                return name;
+            }
+            set
+            {
+                name = value;
+                RaisePropertyChanged(() => Name);
+            }
+        }
+        private string imgsource = "";
+        public string ImgSource {
+            get
+            {
+                return imgsource;
+            }
+            set
+            {
+                imgsource = value;
+                RaisePropertyChanged(() => ImgSource);
+            }
+        }
+        private bool isVisibleHeader;
+        public bool IsVisibleHeader {
+            get {
+                return isVisibleHeader;
+            }
+            set { isVisibleHeader = value;
+                RaisePropertyChanged(() => IsVisibleHeader); }
+        }
+        private bool isVisibleSub;
+        public bool IsVisibleSub {
+            get {
+                return isVisibleSub;
+            }
+            set { isVisibleSub = value;
+                RaisePropertyChanged(() => IsVisibleSub);
+            }
+        }
+        /// <summary>
+        /// Arrow rotation for the expander: -90 while the sub list is shown, 90 otherwise. No
+        /// change notice is raised for it when IsVisibleSub changes.
+        /// </summary>
+        public int RotateArray { 
+            get {
+                return (IsVisibleSub) ? -90 : 90;
+            }
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Valbetra.Uvc.Rtdb.Logs
+{
+    /// <summary>
+    /// Wraps a calibration log header and its entries; both are required.
+    /// </summary>
+    public class CalibrationStorage : ICalibrationStorage
+    {
+        private readonly CalibrationLogHeader header;
+        private readonly IEnumerable<CalibrationLogEntry> entries;
+
+        public CalibrationStorage(CalibrationLogHeader header, IEnumerable<CalibrationLogEntry> entries)
+        {
+            // Null header or entries throws, so Header and Entries never return null.
+            if (header == null)
+            {
+                throw new ArgumentNullException(nameof(header));
+            }
+
+            if (entries == null)
+            {
+                throw new ArgumentNullException(nameof(entries));
+            }
+
+            this.header = header;
+            // Entries are kept as given, not copied, so a lazy sequence is enumerated on every
+            // access.
+            this.entries = entries;
+        }
+
+        public CalibrationLogHeader Header => this.header;
+
+        public IEnumerable<CalibrationLogEntry> Entries => this.entries;
+
+        /// <summary>
+        /// Count enumerates Entries each time.
+        /// </summary>
+        public int Count => this.entries.Count();
+    }
+}

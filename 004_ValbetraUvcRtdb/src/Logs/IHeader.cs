@@ -1,0 +1,9 @@
+namespace Valbetra.Uvc.Rtdb.Logs
+{
+    /// <summary>
+    ///     Common interface of log storage header
+    /// </summary>
+    public interface IHeader
+    {
+    }
+}
