@@ -434,7 +434,9 @@ namespace Valbetra.Uvc.Rtdb
                 new UIntRtdbConfigEntry(ParameterNames.prmIsHeaterOutUnit  ,1,0  ,0 ,ParameterAccess.Write),  
                 new FloatRtdbConfigEntry(ParameterNames.prmT2Compensation  ,327.67f,-327.68f  ,0.07f ,ParameterAccess.Write),  
                 new IntRtdbConfigEntry(ParameterNames.prmT1CompensationTreshold  ,100,-50  ,20 ,ParameterAccess.Write),  
-                new UIntRtdbConfigEntry(ParameterNames.prmPreheaterMinTimeBefore  ,180,0  ,0 ,ParameterAccess.Write)  
+                new UIntRtdbConfigEntry(ParameterNames.prmPreheaterMinTimeBefore  ,180,0  ,0 ,ParameterAccess.Write),  
+                new UIntRtdbConfigEntry(ParameterNames.HeatRecovery  ,1,0  ,0 ,ParameterAccess.Read),  
+                new UIntRtdbConfigEntry(ParameterNames.Co2Voc  ,1,0  ,0 ,ParameterAccess.Read)  
             }; 
             // The list is fully built before it is stored, so the field never refers to a partly
             // filled table.

@@ -191,7 +191,9 @@ namespace Valbetra.Uvc.Mobile.Model
         Demand3 = 7,
         Demand4 = 8,
         Demand5 = 9,
-        Incorrect = 10
+        Incorrect = 10,
+        Off = None,
+        FanLevel3 = FanStep3
     }
 
     #endregion
