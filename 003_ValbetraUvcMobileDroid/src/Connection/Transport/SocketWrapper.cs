@@ -4,7 +4,7 @@ using Valbetra.Uvc.Mobile.Connection.Transport;
 
 namespace Valbetra.Uvc.Mobile.Droid.Connection.Transport
 {
-	public sealed class SocketWrapper : SocketWrapperBase
+	public sealed class SocketWrapper : SocketWrapperBase, ISocketWrapper
 	{
 		private String host;
 		private int port;

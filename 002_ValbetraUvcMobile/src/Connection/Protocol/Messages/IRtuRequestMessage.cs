@@ -1,0 +1,9 @@
+namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
+{
+    /// <summary>
+    /// RTU сообщение-запрос (от мастера)
+    /// </summary>
+    public interface IRtuRequestMessage : IRtuMessage
+    {
+    }
+}

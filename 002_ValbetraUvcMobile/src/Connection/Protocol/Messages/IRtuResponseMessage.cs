@@ -1,0 +1,9 @@
+namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
+{
+    /// <summary>
+    /// RTU сообщение-ответ (от подчиненного)
+    /// </summary>
+    public interface IRtuResponseMessage : IRtuMessage
+    {
+    }
+}
