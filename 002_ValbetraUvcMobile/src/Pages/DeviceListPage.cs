@@ -4,8 +4,6 @@ using Xamarin.Forms;
 using Valbetra.Uvc.Mobile.ViewModels;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
-using FFImageLoading.Forms;
-using FFImageLoading.Work;
 using Valbetra.Uvc.Mobile;
 using MvvmCross.Platform;
 

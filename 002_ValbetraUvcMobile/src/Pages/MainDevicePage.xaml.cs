@@ -1,17 +1,9 @@
 using System;
-using Valbetra.Uvc.Mobile.Common;
-using Valbetra.Uvc.Mobile.Localization;
-using Valbetra.Uvc.Mobile.Logic.Interfaces;
-using Valbetra.Uvc.Mobile.Models;
 using Valbetra.Uvc.Mobile.ViewModels;
 using MvvmCross.Platform;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using System.Linq;
-using Valbetra.Uvc.Mobile.CommunicationModels;
-using XFGloss;
-using Valbetra.Uvc.Mobile.Controls;
-using Valbetra.Uvc.Rtdb.Common;
 using Valbetra.Uvc.Rtdb.Models;
 
 namespace Valbetra.Uvc.Mobile.Pages

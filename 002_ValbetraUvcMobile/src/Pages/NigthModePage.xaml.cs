@@ -1,7 +1,4 @@
 using Acr.UserDialogs;
-using Valbetra.Uvc.CoreComponents;
-using Valbetra.Uvc.Core.Objects;
-using Valbetra.Uvc.DataHelperCore;
 using Valbetra.Uvc.Mobile.ViewModels;
 using MvvmCross.Platform;
 using MvvmCross.Platform.Platform;
@@ -11,7 +8,6 @@ using System.Linq;
 using System.Net.Sockets;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using XFGloss;
 
 namespace Valbetra.Uvc.Mobile.Pages
 {

@@ -6,13 +6,7 @@ using Xamarin.Forms;
 using Plugin.Settings;
 using Plugin.Settings.Abstractions;
 using Xamarin.Forms.Xaml;
-using XFGloss;
-using MvvmCross.Forms.Presenters.Attributes;
-using Valbetra.Uvc.DataHelperCore;
-using Valbetra.Uvc.Core.Objects;
 using Acr.UserDialogs;
-using Valbetra.Uvc.CoreComponents;
-using Valbetra.Uvc.Core.Json;
 using MvvmCross.Platform;
 
 namespace Valbetra.Uvc.Mobile.Pages

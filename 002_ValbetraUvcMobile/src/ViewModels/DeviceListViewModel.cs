@@ -1,16 +1,12 @@
 using Acr.UserDialogs;
-using Valbetra.Uvc.Core.Objects;
 using Valbetra.Uvc.Mobile.Connection.Protocol.Transports;
-using Valbetra.Uvc.Mobile.Dialogs;
 using Valbetra.Uvc.Mobile.Helpers;
-using Valbetra.Uvc.Mobile.Localizations;
 using Valbetra.Uvc.Mobile.Services;
 using Valbetra.Uvc.Rtdb;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.Platform;
 using Plugin.Connectivity;
 using Plugin.Settings.Abstractions;
-using Sockets.Plugin.Abstractions;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -12,7 +12,6 @@ using MvvmCross.Platform;
 using Xamarin.Forms;
 using Valbetra.Uvc;
 using System.Diagnostics;
-using Valbetra.Uvc.Mobile.Resx;
 using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.AndroidSpecific;
 using Acr.UserDialogs;
@@ -951,6 +950,8 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 
         public string TextCO2VOC { get; private set; }
 
+        public string Co2Source => TextCO2VOC;
+
         public uint CO2Value { get; private set; }
 
 	    string co2ValueImg = "CO2_0.png";
@@ -1555,6 +1556,51 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 			get
 			{
 				if (FanValue > 1)
+				{
+					return Color.Green;
+				}
+				else
+				{
+					return Color.Red;
+				}
+			}
+		}
+
+		public Color Fan2Color
+		{
+			get
+			{
+				if (FanValue >= 2)
+				{
+					return Color.Green;
+				}
+				else
+				{
+					return Color.Red;
+				}
+			}
+		}
+
+		public Color Fan3Color
+		{
+			get
+			{
+				if (FanValue >= 3)
+				{
+					return Color.Green;
+				}
+				else
+				{
+					return Color.Red;
+				}
+			}
+		}
+
+		public Color Fan4Color
+		{
+			get
+			{
+				if (FanValue >= 4)
 				{
 					return Color.Green;
 				}
