@@ -85,6 +85,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
             LIsSupplyTemperature = IsSupplyTemperature;
             LIsExtractTemperature = IsExtractTemperature;
             LIsRoomTemperature = IsRoomTemperature;
+            SetDepending(dataManager);
         }
 
         public MvxCommand OnTapSupplyMinus

@@ -305,8 +305,9 @@ namespace Valbetra.Uvc.Mobile.ViewModels
         }
 
         /// <summary>
-        /// Two phases: about one second of broadcast listening, then a TCP probe of hosts .1 to
-        /// .254 on the phone's own /24 subnet.
+        /// Two phases: about one second of broadcast listening, then a TCP probe of the range saved
+        /// in the network settings, or of hosts .1 to .254 on the phone's own /24 subnet before one
+        /// is saved.
         /// </summary>
         private async Task DataThread()
         {
@@ -317,6 +318,12 @@ namespace Valbetra.Uvc.Mobile.ViewModels
             string range = ips.Substring(0, index);
             // endrange is exclusive, so .255 is never probed.
             int startrange = 1, endrange = 255;
+            if (_settings.GetValueOrDefault("IPRange", null as string) != null)
+            {
+                range = valbetraSettings.GetIPRange().TrimEnd('.');
+                startrange = valbetraSettings.GetIPRangeStart();
+                endrange = valbetraSettings.GetIPRangeEnd();
+            }
             ScanProgress = 0;
             await Task.Run(async () =>
             {
@@ -336,7 +343,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
                             old = true;
                         }
                         else res = Encoding.UTF8.GetString(args.ByteData, 0, 33);
-                        Devices.Add(new UserDeviceListItemViewModel() { Address = args.RemoteAddress, Name = res, ImgName = "network_green.png", OldCustommer = old });
+                        Device.BeginInvokeOnMainThread(() => Devices.Add(new UserDeviceListItemViewModel() { Address = args.RemoteAddress, Name = res, ImgName = "network_green.png", OldCustommer = old }));
                         string someethingEvents = String.Format("{0}:{1}", args.RemoteAddress, args.RemotePort);
                     };
                     await MET.UDP();
@@ -403,7 +410,10 @@ namespace Valbetra.Uvc.Mobile.ViewModels
                                     }
                                 }
                             if (newdevice)
-                                Devices.Add(new UserDeviceListItemViewModel() { Address = hostname, Name = someText, ImgName = "network_green.png", OldCustommer = old });
+                            {
+                                var item = new UserDeviceListItemViewModel() { Address = hostname, Name = someText, ImgName = "network_green.png", OldCustommer = old };
+                                Device.BeginInvokeOnMainThread(() => Devices.Add(item));
+                            }
                             someText = null;
                         }
                         catch (Exception ex)          

@@ -96,6 +96,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 			// notifications.
 			LStartTime = StartTime;
 			LEndTime = EndTime;
+			SetDepending(dataManager);
 		}
 		public void SetDepending(DataManager dataManager)
 		{

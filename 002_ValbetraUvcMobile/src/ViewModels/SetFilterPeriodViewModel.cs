@@ -18,6 +18,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 		public SetFilterPeriodViewModel(IUserDialogs userDialogs) : base(userDialogs)
 		{
 			CountDays = BaseCountDays;
+			SetDepending(dataManager);
 		}
 
 		public MvxCommand OnTapMinus

@@ -102,6 +102,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
             // Requires dataManager to already hold a program number that is a valid index into
             // programs; an out-of-range value throws here.
             SelectedProgramm = programs[(int)dataManager.NumOfWeekProgram.Value];
+            SetDepending(dataManager);
         }
         public ObservableCollection<BaseWeekProgramViewModel> Test {
             get { return programs; }
