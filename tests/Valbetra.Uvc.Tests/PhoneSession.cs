@@ -77,10 +77,12 @@ namespace Valbetra.Uvc.Tests
             input.Add(command);
         }
 
-        /// <summary>Waits for the text to be printed after the last typed command.</summary>
+        /// <summary>Waits for the text to be printed after the last typed command or the last text waited for.</summary>
         public void WaitFor(string text, int timeoutMs = 15000)
         {
-            Until(() => output.Text.IndexOf(text, mark, StringComparison.Ordinal) >= 0, timeoutMs, "\"" + text + "\"");
+            var found = -1;
+            Until(() => (found = output.Text.IndexOf(text, mark, StringComparison.Ordinal)) >= 0, timeoutMs, "\"" + text + "\"");
+            mark = found + text.Length;
         }
 
         public void Until(Func<bool> condition, int timeoutMs = 15000, string what = "the condition")

@@ -116,7 +116,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 
         /// <summary>
         /// Starts the cyclic poll of the parameters given to ParamsRead. A failed exchange stops
-        /// it and raises ConnectionLost.
+        /// it and raises ConnectionLost, unless Suspend stopped the poll meanwhile.
         /// </summary>
         public void Run()
         {
@@ -131,6 +131,8 @@ namespace Valbetra.Uvc.Mobile.ViewModels
                 {
                     if (Address != null && !await ExchangeAsync(transport => ReadAsync(transport, names)))
                     {
+                        if (cancellation.IsCancellationRequested)
+                            return;
                         cancellation.Cancel();
                         if (pollCancellation == cancellation)
                             pollCancellation = null;

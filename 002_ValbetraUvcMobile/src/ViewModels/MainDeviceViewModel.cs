@@ -897,11 +897,11 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 	        {
 	            img = "CO2_1.png";
 	        }
-	        else if (CO2Value > levelBoard2 && CO2Value < levelBoard3)
+	        else if (CO2Value >= levelBoard2 && CO2Value < levelBoard3)
 	        {
 	            img = "CO2_2.png";
 	        }
-	        else if (CO2Value > levelBoard3)
+	        else if (CO2Value >= levelBoard3)
 	        {
 	            img = "CO2_3.png";
 	        }
@@ -1360,6 +1360,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 				{
                     filterValue = value;
                     RaisePropertyChanged(()=>FilterImg);
+                    FilterImgLand = FilterImg.Replace(".png", "_land.png");
                 }
             }
         }
@@ -2173,6 +2174,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 				{
 					IsCo2 = co2Voc.IsCo2;
 					TextCO2VOC = IsCo2 ? "CO₂" : "VOC";
+					RaisePropertyChanged(()=>TextCO2VOC);
 					RaisePropertyChanged(()=>IsCo2);
 					RaisePropertyChanged(()=>IsVoc);
 				};
