@@ -52,9 +52,9 @@ namespace Valbetra.Uvc.Mobile.ViewModels
         private static uint remainingTime;
         private static bool isServoflowComponentEnabled;
         private static bool isAfterheatActive;
-        private static int supplyTemperature;
-        private static int extractTemperature;
-        private static int roomTemperature;
+        private static int supplyTemperature = 10;
+        private static int extractTemperature = 15;
+        private static int roomTemperature = 15;
         private static bool isSupplyTemperature;
         private static bool isExtractTemperature;
         private static bool isRoomTemperature;
@@ -145,14 +145,14 @@ namespace Valbetra.Uvc.Mobile.ViewModels
             });
         }
 
+        /// <summary>
+        /// Reads the parameters once, so their handlers hold the controller's values when it returns.
+        /// </summary>
         public void ParamsOnceRead(IEnumerable<ParameterNames> parameters)
         {
             var names = parameters.ToArray();
-            Task.Run(async () =>
-            {
-                if (!await ExchangeAsync(transport => ReadAsync(transport, names)))
-                    RaiseConnectionLost();
-            });
+            if (!Task.Run(() => ExchangeAsync(transport => ReadAsync(transport, names))).Result)
+                RaiseConnectionLost();
         }
 
         /// <summary>

@@ -334,7 +334,9 @@ namespace Valbetra.Uvc.Mobile.ViewModels{
                 }
             };
             // Grouped itself is not replaced; the comment updates reach the list only if the item
-            // raises its own change notification when Comment is set.
+            // raises its own change notification when Comment is set, so the limits are read here,
+            // before the list is shown.
+            ParamsOnceRead(new[] { Valbetra.Uvc.Rtdb.ParameterNames.BypassTmax, Valbetra.Uvc.Rtdb.ParameterNames.prmBypassTmin });
             RaisePropertyChanged (() => Grouped);
         }
 

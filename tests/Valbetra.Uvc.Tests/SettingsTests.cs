@@ -1,0 +1,192 @@
+using System;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Valbetra.Uvc.Core;
+using Valbetra.Uvc.Mobile.Model;
+using Valbetra.Uvc.Mobile.ViewModels;
+using Xunit;
+
+namespace Valbetra.Uvc.Tests
+{
+    /// <summary>
+    /// The settings screen and its sub-screens, and About and Help, against stand-ins on 127.0.0.6x.
+    /// </summary>
+    public class SettingsTests
+    {
+        private static SettingsViewModel OpenSettings(PhoneSession phone, string address)
+        {
+            MainDeviceTests.Open(phone, address);
+            phone.Type("tap settings");
+            phone.WaitFor("=== SettingsPage");
+            return phone.ViewModel<SettingsViewModel>();
+        }
+
+        [Fact]
+        public void SettingsShowWhatTheControllerHolds()
+        {
+            using (PhoneSession.Controller("127.0.0.61", "Kitchen UVC", "FilterRemainingTime=120", "NumOfWeekProgram=3",
+                "NightModeStartHour=22", "NightModeStartMin=30", "NightModeEndHour=6", "Hac1Components=16", "SystemComponents=32",
+                "InitCalibrationFlowEx=1000", "WeeklyCalibrationFlowEx=1100"))
+            using (var phone = new PhoneSession(s => PhoneSession.SaveDevices(s, "127.0.0.61")))
+            {
+                var vm = OpenSettings(phone, "127.0.0.61");
+                Assert.Equal(("120 days", "Program4"), (vm.StrRemainingTime, vm.CurrentProgram.Name));
+                Assert.Equal((new TimeSpan(22, 30, 0), new TimeSpan(6, 0, 0)), (vm.StartTime, vm.EndTime));
+                Assert.True(vm.IsAfterheatActive && vm.IsServoflowComponentEnabled);
+                Assert.Equal(90, vm.RemainingRPMPercent);
+            }
+        }
+
+        [Fact]
+        public void WeekProgramSelectionWritesTheProgram()
+        {
+            using (PhoneSession.Controller("127.0.0.62", "Kitchen UVC", "NumOfWeekProgram=3"))
+            using (var phone = new PhoneSession(s => PhoneSession.SaveDevices(s, "127.0.0.62")))
+            {
+                OpenSettings(phone, "127.0.0.62");
+                phone.Type("tap week");
+                phone.WaitFor("=== WeekProgrammPage");
+                var vm = phone.ViewModel<WeekProgrammViewModel>();
+                Assert.Equal(WeekProgramNumbers.P4, vm.SelectedProgramm.Number);
+                phone.Type("tap Program2");
+                phone.WaitFor("write prmNumOfWeekProgram = 1");
+                Assert.Equal(new[] { DayProgramKind.WorkDay, DayProgramKind.WeekandDay }, vm.DayProgList.Select(d => d.Kind));
+            }
+        }
+
+        [Fact]
+        public void FilterResetWritesTheReset()
+        {
+            using (PhoneSession.Controller("127.0.0.63", "Kitchen UVC"))
+            using (var phone = new PhoneSession(s => PhoneSession.SaveDevices(s, "127.0.0.63")))
+            {
+                OpenSettings(phone, "127.0.0.63");
+                phone.Type("tap filterreset");
+                phone.WaitFor("=== FilterResetPage");
+                phone.Type("tap reset");
+                phone.WaitFor("write prmFilterReset = 1");
+                phone.WaitFor("=== SettingsPage");
+            }
+        }
+
+        [Fact]
+        public void FilterPeriodReadsTheControllerWrapsAndWrites()
+        {
+            using (var controller = PhoneSession.Controller("127.0.0.64", "Kitchen UVC", "FilterDefaultTime=180"))
+            using (var phone = new PhoneSession(s => PhoneSession.SaveDevices(s, "127.0.0.64")))
+            {
+                OpenSettings(phone, "127.0.0.64");
+                // The main screen's poll is suspended now: only the sub-screen's own read brings this.
+                controller.Set("FilterDefaultTime", "330");
+                phone.Type("tap filterperiod");
+                phone.WaitFor("=== SetFilterPeriodPage");
+                var vm = phone.ViewModel<SetFilterPeriodViewModel>();
+                Assert.Equal(330, vm.CountDays);
+                phone.Type("tap plus");
+                phone.Type("tap plus");
+                phone.Type("show");
+                phone.WaitFor("show");
+                Assert.Equal(30, vm.CountDays);
+                phone.Type("tap minus");
+                phone.Type("tap set");
+                phone.WaitFor("write prmFilterDefaultTime = 360");
+                phone.WaitFor("=== SettingsPage");
+            }
+        }
+
+        [Fact]
+        public void NightModeWritesTheFourTimes()
+        {
+            using (PhoneSession.Controller("127.0.0.65", "Kitchen UVC", "NightModeStartHour=22", "NightModeEndHour=6"))
+            using (var phone = new PhoneSession(s => PhoneSession.SaveDevices(s, "127.0.0.65")))
+            {
+                OpenSettings(phone, "127.0.0.65");
+                phone.Type("tap night");
+                phone.WaitFor("Start time 22:00");
+                phone.Type("tap start");
+                phone.Type("type timePicker 21:45");
+                phone.Type("tap end");
+                phone.Type("type timePicker 7:15");
+                phone.Type("tap set");
+                phone.WaitFor("write prmRomIdxNightModeStartHour = 21");
+                phone.WaitFor("write prmRomIdxNightModeStartMin = 45");
+                phone.WaitFor("write prmRomIdxNightModeEndHour = 7");
+                phone.WaitFor("write prmRomIdxNightModeEndMin = 15");
+                phone.WaitFor("=== SettingsPage");
+            }
+        }
+
+        [Fact]
+        public void AfterHeaterWritesTheThreeSetpointsWithinTheirRanges()
+        {
+            using (PhoneSession.Controller("127.0.0.66", "Kitchen UVC", "AfterHeaterT2Setpoint=20"))
+            using (var phone = new PhoneSession(s => PhoneSession.SaveDevices(s, "127.0.0.66")))
+            {
+                OpenSettings(phone, "127.0.0.66");
+                phone.Type("tap afterheater");
+                phone.WaitFor("=== AfterHeaterPage");
+                phone.Type("tap supplyminus");
+                phone.Type("tap extract");
+                phone.Type("tap extractplus");
+                phone.Type("tap room");
+                phone.Type("tap roomminus");
+                phone.Type("tap set");
+                phone.WaitFor("write prmRomIdxAfterHeaterT2SetPoint = 19");
+                phone.WaitFor("write prmRomIdxAfterHeaterT3SetPoint = 16");
+                // 15 is the lowest room setpoint.
+                phone.WaitFor("write prmRomIdxAfterHeaterT5SetPoint = 15");
+                phone.WaitFor("=== SettingsPage");
+            }
+        }
+
+        [Fact]
+        public void SynchronizeTimeTicksAndWritesThePhonesTime()
+        {
+            using (PhoneSession.Controller("127.0.0.67", "Kitchen UVC"))
+            using (var phone = new PhoneSession(s => PhoneSession.SaveDevices(s, "127.0.0.67")))
+            {
+                OpenSettings(phone, "127.0.0.67");
+                phone.Type("tap time");
+                phone.WaitFor("=== SynchronizeTimePage");
+                phone.WaitFor(DateTime.Now.ToString("yyyy.MM.dd"));
+                var shown = phone.Page.BindingContext.GetType().GetProperty("CurrentTime");
+                var first = (string)shown.GetValue(phone.Page.BindingContext);
+                phone.Type("wait 1.2");
+                phone.Until(() => (string)shown.GetValue(phone.Page.BindingContext) != first);
+
+                phone.Type("tap sync");
+                phone.WaitFor("=== SettingsPage");
+                var written = uint.Parse(Regex.Match(phone.Text, @"write prmDateTimeSet = (\d+)").Groups[1].Value);
+                Assert.InRange(written, DateTimeConverter.ConvertToUnixTimestamp(DateTime.Now) - 5, DateTimeConverter.ConvertToUnixTimestamp(DateTime.Now));
+            }
+        }
+
+        [Fact]
+        public void AboutShowsTheVersionAndOpensTheContactLink()
+        {
+            using (PhoneSession.Controller("127.0.0.68", "Kitchen UVC"))
+            using (var phone = new PhoneSession(s => PhoneSession.SaveDevices(s, "127.0.0.68")))
+            {
+                MainDeviceTests.Open(phone, "127.0.0.68");
+                phone.Type("tap about");
+                phone.WaitFor("Version 3.0.17");
+                phone.Type("tap contact");
+                phone.WaitFor("[open] http://www.ventvendor.example/");
+            }
+        }
+
+        [Fact]
+        public void HelpShowsItsGroupsWithTheControllersBypassLimits()
+        {
+            using (PhoneSession.Controller("127.0.0.69", "Kitchen UVC", "BypassTmax=24", "prmBypassTmin=14"))
+            using (var phone = new PhoneSession(s => PhoneSession.SaveDevices(s, "127.0.0.69")))
+            {
+                MainDeviceTests.Open(phone, "127.0.0.69");
+                phone.Type("tap help");
+                phone.WaitFor("[group] Operation mode");
+                phone.WaitFor("[row] Auto bypass | The bypass opens above 24° room and 14° outside, and closes again below 22° room or 13° outside.");
+                phone.WaitFor("[group] CO2 level");
+            }
+        }
+    }
+}
