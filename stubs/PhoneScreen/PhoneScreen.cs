@@ -166,15 +166,18 @@ namespace Phone
                 foreach (var tap in taps) tap.SendTapped((View)e);
                 return;
             }
-            foreach (var list in Visible(page).OfType<ListView>())
-                foreach (var (group, index, cell) in Rows(list))
-                    if (CellTexts(cell).Any(t => Same(t, target)) || Same(CellText(cell), target))
-                    {
-                        var controller = (IListViewController)list;
-                        if (group < 0) controller.NotifyRowTapped(index, cell);
-                        else controller.NotifyRowTapped(group, index, cell);
-                        return;
-                    }
+            // A row whose text is the target, else the first row whose text holds it.
+            var rows = Visible(page).OfType<ListView>().SelectMany(list => Rows(list).Select(row => (list, row))).ToList();
+            var (rowList, (group, index, cell)) = rows.FirstOrDefault(r => CellTexts(r.row.cell).Any(t => Same(t, target)) || Same(CellText(r.row.cell), target));
+            if (rowList == null)
+                (rowList, (group, index, cell)) = rows.FirstOrDefault(r => CellText(r.row.cell).IndexOf(target, StringComparison.OrdinalIgnoreCase) >= 0);
+            if (rowList != null)
+            {
+                var controller = (IListViewController)rowList;
+                if (group < 0) controller.NotifyRowTapped(index, cell);
+                else controller.NotifyRowTapped(group, index, cell);
+                return;
+            }
             Output.WriteLine($"[?] nothing to tap: {target}");
         }
 

@@ -24,7 +24,6 @@ namespace Valbetra.Uvc.Tests
         private readonly SyncWriter output = new SyncWriter();
         private readonly TextWriter console = Console.Out;
         private readonly Thread thread;
-        private readonly List<UvcControllerDevice> devices = new List<UvcControllerDevice>();
         private int mark;
 
         public PhoneSession(Action<ValbetraSettings> seed = null, string settingsFile = null)
@@ -51,12 +50,6 @@ namespace Valbetra.Uvc.Tests
             foreach (var set in sets)
                 device.Set(set.Split('=')[0], set.Split('=')[1]);
             device.Start();
-            return device;
-        }
-
-        public UvcControllerDevice Add(UvcControllerDevice device)
-        {
-            devices.Add(device);
             return device;
         }
 
@@ -101,7 +94,6 @@ namespace Valbetra.Uvc.Tests
             input.Add("quit");
             input.CompleteAdding();
             thread.Join(10000);
-            devices.ForEach(d => d.Dispose());
             Console.SetOut(console);
         }
 
