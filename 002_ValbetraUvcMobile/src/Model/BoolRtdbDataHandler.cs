@@ -2,7 +2,7 @@ using Valbetra.Uvc.Rtdb;
 
 namespace Valbetra.Uvc.Mobile.Model
 {
-    public class BoolRtdbDataHandler : RtdbDataHandler
+    public class BoolRtdbDataHandler : UIntRtdbDataHandler
     {
         public BoolRtdbDataHandler(UIntRtdbRow row)
             : base(row)
@@ -11,20 +11,6 @@ namespace Valbetra.Uvc.Mobile.Model
         /// <summary>
         /// Any nonzero raw value counts as true.
         /// </summary>
-        public bool Value => val;
-
-        protected override void OnChanged(IRtdbRow sender)
-        {
-            val = ((UIntRtdbRow) sender).Data != 0;
-
-            base.OnChanged(sender);
-        }
-
-        protected override object GetValue()
-        {
-            return val;
-        }
-
-        private bool val;
+        public new bool Value => base.Value != 0;
     }
 }

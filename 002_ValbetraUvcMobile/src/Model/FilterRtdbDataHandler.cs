@@ -3,7 +3,7 @@ using Valbetra.Uvc.Rtdb;
 
 namespace Valbetra.Uvc.Mobile.Model
 {
-    public class FilterRtdbDataHandler : RtdbDataHandler
+    public class FilterRtdbDataHandler : UIntRtdbDataHandler
     {
         public FilterRtdbDataHandler(UIntRtdbRow row)
             : base(row)
@@ -12,20 +12,6 @@ namespace Valbetra.Uvc.Mobile.Model
         /// <summary>
         /// The raw filter dirtiness degree, 0 to 3, as a pollution level.
         /// </summary>
-        public PollutionLevels Value => val;
-
-        protected override void OnChanged(IRtdbRow sender)
-        {
-            val = (PollutionLevels) ((UIntRtdbRow) sender).Data;
-
-            base.OnChanged(sender);
-        }
-
-        protected override object GetValue()
-        {
-            return val;
-        }
-
-        private PollutionLevels val;
+        public new PollutionLevels Value => (PollutionLevels) base.Value;
     }
 }
