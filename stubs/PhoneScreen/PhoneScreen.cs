@@ -281,6 +281,7 @@ namespace Phone
         {
             switch (cell)
             {
+                case ImageCell image: return new[] { image.Text, image.Detail, (image.ImageSource as FileImageSource)?.File }.Where(t => !string.IsNullOrEmpty(t));
                 case TextCell text: return new[] { text.Text, text.Detail }.Where(t => !string.IsNullOrEmpty(t));
                 case EntryCell entry: return new[] { entry.Label, entry.Text }.Where(t => !string.IsNullOrEmpty(t));
                 case SwitchCell toggle: return new[] { toggle.Text, toggle.On ? "on" : "off" };
@@ -297,6 +298,7 @@ namespace Phone
                 case Label label: return label.FormattedText != null ? string.Concat(label.FormattedText.Spans.Select(s => s.Text)) : label.Text;
                 case Button button: return button.Text;
                 case InputView input: return input.Text;
+                case Image image: return (image.Source as FileImageSource)?.File;
                 default: return null;
             }
         }

@@ -4,6 +4,7 @@ using System.Text.RegularExpressions;
 using Valbetra.Uvc.Core;
 using Valbetra.Uvc.Mobile.Model;
 using Valbetra.Uvc.Mobile.ViewModels;
+using Xamarin.Forms;
 using Xunit;
 
 namespace Valbetra.Uvc.Tests
@@ -48,9 +49,16 @@ namespace Valbetra.Uvc.Tests
                 phone.WaitFor("=== WeekProgrammPage");
                 var vm = phone.ViewModel<WeekProgrammViewModel>();
                 Assert.Equal(WeekProgramNumbers.P4, vm.SelectedProgramm.Number);
-                phone.Type("tap Program2");
-                phone.WaitFor("write prmNumOfWeekProgram = 1");
+                phone.Type("tap Program10");
+                phone.WaitFor("write prmNumOfWeekProgram = 9");
                 Assert.Equal(new[] { DayProgramKind.WorkDay, DayProgramKind.WeekandDay }, vm.DayProgList.Select(d => d.Kind));
+                // Program 10's workday: step 4 from 6 to 9, then demand ("Auto") from 9 to 17.
+                phone.WaitFor("[row] Monday - Friday | 00-01 | w_fan_1_o.png |");
+                phone.WaitFor("| 08-09 | w_fan_4_o.png | 09-10 | w_fan_auto_o.png | Auto | 10-11 |");
+                var hours = ((ITemplatedItemsView<Cell>)phone.Page.FindByName<ListView>("days")).TemplatedItems
+                    .SelectMany(cell => ((ViewCell)cell).View.Descendants()).OfType<StackLayout>();
+                var now = Assert.Single(hours, h => h.BackgroundColor == Color.Blue);
+                Assert.Equal((Hours)DateTime.Now.Hour, ((ProgramHourViewModel)now.BindingContext).HourKind);
             }
         }
 

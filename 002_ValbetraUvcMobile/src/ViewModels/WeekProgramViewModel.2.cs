@@ -121,6 +121,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
                         ParamsWrite(new ParameterRawData(ParameterNames.RwIdxSelectedWeekProgram, RtdbDataConverter.ToRaw((uint)value.Number)));
                     }
                     currentProgram = value;
+                    currentProgram.UpdateCurrentSelectionByTime(DateTime.Now.DayOfWeek, (Hours)DateTime.Now.Hour);
                     // Dereferences value, so a null selection throws.
                     IsW11 = (currentProgram.Number == WeekProgramNumbers.P11);
                     if (IsW11)
