@@ -59,6 +59,10 @@ namespace Valbetra.Uvc.Tests
                     .SelectMany(cell => ((ViewCell)cell).View.Descendants()).OfType<StackLayout>();
                 var now = Assert.Single(hours, h => h.BackgroundColor == Color.Blue);
                 Assert.Equal((Hours)DateTime.Now.Hour, ((ProgramHourViewModel)now.BindingContext).HourKind);
+
+                phone.Type("back");
+                phone.WaitFor("=== SettingsPage");
+                phone.WaitFor("[label] Program10");
             }
         }
 
@@ -121,6 +125,10 @@ namespace Valbetra.Uvc.Tests
                 phone.WaitFor("write prmRomIdxNightModeEndHour = 7");
                 phone.WaitFor("write prmRomIdxNightModeEndMin = 15");
                 phone.WaitFor("=== SettingsPage");
+                phone.WaitFor("[label] Start 21:45:00");
+                phone.Type("tap night");
+                phone.WaitFor("Start time 21:45");
+                phone.WaitFor("End time 07:15");
             }
         }
 
@@ -192,6 +200,7 @@ namespace Valbetra.Uvc.Tests
                 MainDeviceTests.Open(phone, "127.0.0.69");
                 phone.Type("tap help");
                 phone.WaitFor("[group] Operation mode");
+                phone.WaitFor("[row] Week program | The air flow follows the selected week program.");
                 phone.WaitFor("[row] Auto bypass | The bypass opens above 24° room and 14° outside, and closes again below 22° room or 13° outside.");
                 phone.WaitFor("[group] CO2 level");
             }

@@ -156,7 +156,9 @@ namespace Valbetra.Uvc.Mobile.ViewModels
         }
 
         /// <summary>
-        /// Writes each value to its two registers, low word first, before it returns.
+        /// Writes each value to its two registers, low word first, before it returns. Once the
+        /// controller has taken them, the values go into the local data on the calling thread, so
+        /// the screens that follow them show them at once.
         /// </summary>
         public void ParamsWrite(params ParameterRawData[] parameters)
         {
@@ -171,7 +173,13 @@ namespace Valbetra.Uvc.Mobile.ViewModels
             })).Result;
 
             if (!written)
+            {
                 RaiseConnectionLost();
+                return;
+            }
+
+            foreach (var p in parameters)
+                dataManager.Rtdb.SetNewData(p);
         }
 
         public async Task<uint> GetUintFromBoardAsync(ModbusEthernetTransportBase transp, ParameterNames name, int timeout = ExchangeTimeout)

@@ -48,7 +48,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels{
             grouped1.Add(new HelpModel()
                 {
                     Image = "calendar_icon.png",
-                    Header = this.Resources["HelpPage_Mode_Manual"],
+                    Header = this.Resources["HelpPage_Mode_Calendar"],
                     IsHeader = true,
                     Comment = Resources["HelpPage_Mode_Calendar_com"],
                     IsComment = true

@@ -127,10 +127,6 @@ namespace Valbetra.Uvc.Mobile.ViewModels
                 CurrentProgram =
                     BaseViewModel.programs.FirstOrDefault(
                         p => (uint) p.Number == dataManager.NumOfWeekProgram.Value) ?? BaseViewModel.programs[0];
-
-                // This raises "CurrentProg", a name other than the CurrentProgram property set
-                // above.
-                RaisePropertyChanged("CurrentProg");
             };
 
             dataManager.RomIdxNightModeStartHour.Changed += () =>
