@@ -40,7 +40,7 @@ namespace Plugin.Settings
 
             public JsonFileSettings()
             {
-                Load(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "valbetra-settings.json"));
+                Load(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "valbetra-settings.json"));
             }
 
             public void Load(string path)

@@ -64,10 +64,14 @@ namespace Valbetra.Uvc.Tests
                 var vm = phone.ViewModel<DeviceListViewModel>();
                 phone.Type("tap Scan");
                 phone.WaitFor("Stop");
+                // Stopped once the discovery has found the controller, before the scan would end.
+                phone.Until(() => vm.Devices.Count > 0);
                 phone.Type("tap Stop");
                 phone.Until(() => vm.StartStopButton == "Scan" && !vm.IsRefreshing, 5000);
                 Assert.Equal(0, vm.ScanProgress);
-                Assert.Equal(vm.Devices.Select(d => d.Address), new ValbetraSettings(Plugin.Settings.CrossSettings.Current).GetListOfDevices().Select(d => d.Address));
+                var saved = new ValbetraSettings(Plugin.Settings.CrossSettings.Current).GetListOfDevices().Select(d => d.Address);
+                Assert.Equal(new[] { "127.0.0.37" }, saved);
+                Assert.Equal(saved, vm.Devices.Select(d => d.Address));
             }
         }
 

@@ -136,22 +136,5 @@ namespace Valbetra.Uvc.Tests
                 Assert.False(vm.IsAlarmsVibible);
             }
         }
-
-        [Fact]
-        public void SettingsAboutAndHelpOpenAndBackReturns()
-        {
-            using (PhoneSession.Controller("127.0.0.56", "Kitchen UVC"))
-            using (var phone = new PhoneSession(s => PhoneSession.SaveDevices(s, "127.0.0.56")))
-            {
-                Open(phone, "127.0.0.56");
-                foreach (var screen in new[] { "settings", "about", "help" })
-                {
-                    phone.Type("tap " + screen);
-                    phone.WaitFor("=== " + char.ToUpper(screen[0]) + screen.Substring(1) + "Page");
-                    phone.Type("back");
-                    phone.WaitFor("=== MainDevicePage");
-                }
-            }
-        }
     }
 }

@@ -10,6 +10,9 @@ using Valbetra.Uvc.Mobile.Droid;
 using Valbetra.Uvc.Mobile.Helpers;
 using Valbetra.Uvc.Mobile.ViewModels;
 using Xamarin.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Valbetra.Uvc.Tests
 {

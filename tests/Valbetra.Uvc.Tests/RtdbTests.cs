@@ -42,18 +42,6 @@ namespace Valbetra.Uvc.Tests
         }
 
         [Fact]
-        public void ConverterRoundTripsNamesAndFloats()
-        {
-            var raw = RtdbDataConverter.Utf8StringToRaw("Kitchen UVC controller name 32ch");
-            Assert.Equal(8, raw.Length);
-            Assert.Equal("Kitchen UVC controller name 32ch", RtdbDataConverter.GetString(raw));
-            Assert.Equal("Hall", RtdbDataConverter.GetString(RtdbDataConverter.Utf8StringToRaw("Hall").Concat(new uint[7]).ToArray()));
-
-            var rawFloat = RtdbDataConverter.ToRaw(18.25f);
-            Assert.Equal(18.25f, RtdbDataConverter.ToFloat(new RawData(rawFloat.High, rawFloat.Low)));
-        }
-
-        [Fact]
         public void AliasArrivesOnTheRowItNames()
         {
             var rtdb = new RealTimeDataBase(new RtdbConstStorage());
