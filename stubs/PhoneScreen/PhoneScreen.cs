@@ -222,7 +222,7 @@ namespace Phone
                     case Button button: Output.WriteLine($"[button] {button.Text}{suffix}"); break;
                     case Entry entry: Output.WriteLine($"[entry{tag}] {entry.Text}"); break;
                     case Editor editor: Output.WriteLine($"[entry{tag}] {editor.Text}"); break;
-                    case Image image: Output.WriteLine($"[image] {(image.Source as FileImageSource)?.File ?? image.Source?.ToString()}{suffix}"); break;
+                    case Image image: Output.WriteLine($"[image] {FileOf(image.Source)}{suffix}"); break;
                     case TimePicker time: Output.WriteLine($"[time{tag}] {time.Time:hh\\:mm}"); break;
                     case Switch toggle: Output.WriteLine($"[switch{tag}] {(toggle.IsToggled ? "on" : "off")}"); break;
                     case Slider slider: Output.WriteLine($"[slider{tag}] {slider.Value.ToString(CultureInfo.InvariantCulture)}"); break;
@@ -281,7 +281,7 @@ namespace Phone
         {
             switch (cell)
             {
-                case ImageCell image: return new[] { image.Text, image.Detail, (image.ImageSource as FileImageSource)?.File }.Where(t => !string.IsNullOrEmpty(t));
+                case ImageCell image: return new[] { image.Text, image.Detail, FileOf(image.ImageSource) }.Where(t => !string.IsNullOrEmpty(t));
                 case TextCell text: return new[] { text.Text, text.Detail }.Where(t => !string.IsNullOrEmpty(t));
                 case EntryCell entry: return new[] { entry.Label, entry.Text }.Where(t => !string.IsNullOrEmpty(t));
                 case SwitchCell toggle: return new[] { toggle.Text, toggle.On ? "on" : "off" };
@@ -291,6 +291,8 @@ namespace Phone
             }
         }
 
+        static string FileOf(ImageSource source) => (source as FileImageSource)?.File ?? source?.ToString();
+
         static string TextOf(Element e)
         {
             switch (e)
@@ -298,7 +300,7 @@ namespace Phone
                 case Label label: return label.FormattedText != null ? string.Concat(label.FormattedText.Spans.Select(s => s.Text)) : label.Text;
                 case Button button: return button.Text;
                 case InputView input: return input.Text;
-                case Image image: return (image.Source as FileImageSource)?.File;
+                case Image image: return FileOf(image.Source);
                 default: return null;
             }
         }
