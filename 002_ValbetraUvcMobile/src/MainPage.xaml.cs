@@ -68,27 +68,39 @@ namespace Valbetra.Uvc.Mobile
                     // are awaited one after another.
                     if (conn)
                     {
-                        var controller_Type = await GetUintFromBoardAsync(MET, ParameterNames.UvcControllerType, 2000);
-                        var controller_Serial = await GetUintFromBoardAsync(MET, ParameterNames.UvcControllerSerial, 2000);
+                        try
+                        {
+                            var controller_Type = await GetUintFromBoardAsync(MET, ParameterNames.UvcControllerType, 2000);
+                            var controller_Serial = await GetUintFromBoardAsync(MET, ParameterNames.UvcControllerSerial, 2000);
 
-                        var control = await GetUintFromBoardAsync(MET, ParameterNames.UvcControllerName_1, 2000);
-                        var control1 = await GetUintFromBoardAsync(MET, ParameterNames.UvcControllerName_2, 2000);
-                        var control2 = await GetUintFromBoardAsync(MET, ParameterNames.UvcControllerName_3, 2000);
-                        var control3 = await GetUintFromBoardAsync(MET, ParameterNames.UvcControllerName_4, 2000);
-                        var control4 = await GetUintFromBoardAsync(MET, ParameterNames.UvcControllerName_5, 2000);
-                        var control5 = await GetUintFromBoardAsync(MET, ParameterNames.UvcControllerName_6, 2000);
-                        var control6 = await GetUintFromBoardAsync(MET, ParameterNames.UvcControllerName_7, 2000);
-                        var control7 = await GetUintFromBoardAsync(MET, ParameterNames.UvcControllerName_8, 2000);
+                            var control = await GetUintFromBoardAsync(MET, ParameterNames.UvcControllerName_1, 2000);
+                            var control1 = await GetUintFromBoardAsync(MET, ParameterNames.UvcControllerName_2, 2000);
+                            var control2 = await GetUintFromBoardAsync(MET, ParameterNames.UvcControllerName_3, 2000);
+                            var control3 = await GetUintFromBoardAsync(MET, ParameterNames.UvcControllerName_4, 2000);
+                            var control4 = await GetUintFromBoardAsync(MET, ParameterNames.UvcControllerName_5, 2000);
+                            var control5 = await GetUintFromBoardAsync(MET, ParameterNames.UvcControllerName_6, 2000);
+                            var control6 = await GetUintFromBoardAsync(MET, ParameterNames.UvcControllerName_7, 2000);
+                            var control7 = await GetUintFromBoardAsync(MET, ParameterNames.UvcControllerName_8, 2000);
 
-                        // The name parts are passed in order 1 to 8.
-                        string name = RtdbDataConverter.GetString(new uint[] { control, control1, control2, control3, control4, control5, control6, control7 });
-                        var control_SW = await GetUintFromBoardAsync(MET, ParameterNames.UvcControllerSwVersion, 2000);
-                        var control_PR = await GetUintFromBoardAsync(MET, ParameterNames.UvcControllerProtocolVersion, 2000);
+                            // The name parts are passed in order 1 to 8.
+                            string name = RtdbDataConverter.GetString(new uint[] { control, control1, control2, control3, control4, control5, control6, control7 });
+                            var control_SW = await GetUintFromBoardAsync(MET, ParameterNames.UvcControllerSwVersion, 2000);
+                            var control_PR = await GetUintFromBoardAsync(MET, ParameterNames.UvcControllerProtocolVersion, 2000);
 
-                        var control_IP = await GetUintFromBoardAsync(MET, ParameterNames.UvcControllerIpAddress, 2000);
-                        var control_Port = await GetUintFromBoardAsync(MET, ParameterNames.UvcControllerPort, 2000);
-                        var control_Mask = await GetUintFromBoardAsync(MET, ParameterNames.UvcControllerMaskAddress, 2000);
+                            var control_IP = await GetUintFromBoardAsync(MET, ParameterNames.UvcControllerIpAddress, 2000);
+                            var control_Port = await GetUintFromBoardAsync(MET, ParameterNames.UvcControllerPort, 2000);
+                            var control_Mask = await GetUintFromBoardAsync(MET, ParameterNames.UvcControllerMaskAddress, 2000);
 
+                        }
+                        catch (Exception)
+                        {
+                            // A host that times out or answers badly during a read is skipped like
+                            // one that does not connect.
+                        }
+                        finally
+                        {
+                            MET.Disconnect();
+                        }
                     }
                 }
             });

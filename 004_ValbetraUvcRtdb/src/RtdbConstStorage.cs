@@ -210,7 +210,7 @@ namespace Valbetra.Uvc.Rtdb
                 new UIntRtdbConfigEntry(ParameterNames.prmRamIdxRh3  ,255,0  ,0 ,ParameterAccess.Write),  
                 new UIntRtdbConfigEntry(ParameterNames.prmRamIdxRotaryEx  ,255,0  ,0 ,ParameterAccess.Write),  
                 new UIntRtdbConfigEntry(ParameterNames.prmRamIdxRotarySu  ,255,0  ,0 ,ParameterAccess.Write),  
-                new UIntRtdbConfigEntry(ParameterNames.prmRamIdxAirflowState  ,5,2  ,0 ,ParameterAccess.Write),  
+                new UIntRtdbConfigEntry(ParameterNames.prmRamIdxAirflowState  ,5,2  ,2 ,ParameterAccess.Write),  
                 new UIntRtdbConfigEntry(ParameterNames.prmRamIdxDefrostDisable  ,1,0  ,0 ,ParameterAccess.Write),  
                 new UIntRtdbConfigEntry(ParameterNames.prmRamIdxMpcbAlarm1  ,65535,0  ,0 ,ParameterAccess.Write),  
                 new IntRtdbConfigEntry(ParameterNames.prmRamIdxHac1T2acw  ,32767,-32768  ,0 ,ParameterAccess.Write),  

@@ -41,6 +41,10 @@ namespace Valbetra.Uvc.Tests
                     Assert.True(await transport.CheckConnect(Timeout));
 
                     Assert.Equal(21.5f, RtdbDataConverter.ToFloat(await ReadUint(transport, ParameterNames.prmRamIdxT1)));
+                    // One register alone: the high word of T1.
+                    var high = new X03RtuRequestMessage(1, new Word((int)ParameterNames.prmRamIdxT1 * 2 + 1), new Word(1), true);
+                    var reply = MessageParser.ParseToX03RtuResponse(await transport.SendAsync(high.ToBytes(), 1, Timeout));
+                    Assert.Equal(RtdbDataConverter.ToRaw(21.5f).High, Assert.Single(reply.RegistersData).Value);
                 }
                 finally
                 {
@@ -67,6 +71,11 @@ namespace Valbetra.Uvc.Tests
 
                     Assert.Equal((int)ParameterNames.prmSystemSerialNum * 2, (int)reply.StartingAddress);
                     Assert.Equal(0x12345678u, await ReadUint(transport, ParameterNames.prmSystemSerialNum));
+
+                    // One register alone: the low word.
+                    var low = new X10RtuRequestMessage(1, new Word((int)ParameterNames.prmSystemSerialNum * 2), new Word(1), new[] { new Word(0x9ABC) }, true);
+                    MessageParser.ParseToX10RtuResponse(await transport.SendAsync(low.ToBytes(), 1, Timeout));
+                    Assert.Equal(0x12349ABCu, await ReadUint(transport, ParameterNames.prmSystemSerialNum));
                 }
                 finally
                 {

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Net.NetworkInformation;
 using Valbetra.Uvc.Mobile.Helpers;
 using Valbetra.Uvc.Mobile.ViewModels;
 using Xunit;
@@ -46,6 +47,8 @@ namespace Valbetra.Uvc.Tests
                 Assert.Equal(new[] { "Kitchen UVC", "Hall UVC" }, found.Select(d => d.Name.Trim()));
                 // The TCP probe marks a FKA_PERIPH_MASTER of 527 or less as an old customer.
                 Assert.Equal(new[] { true, false }, found.Select(d => d.OldCustommer));
+                // Each probe is closed before the scan goes on.
+                Assert.Equal(0, OpenConnections("127.0.0.34") + OpenConnections("127.0.0.36"));
             }
 
             using (var phone = new PhoneSession(settingsFile: file))
@@ -116,6 +119,8 @@ namespace Valbetra.Uvc.Tests
                 var vm = phone.ViewModel<MainDeviceViewModel>();
                 Assert.Equal("127.0.0.41", vm.Bundle.Data[BaseViewModel.DeviceIPKey]);
                 phone.Until(() => vm.Termo1 == "18°");
+                // Between polls no connection stays open, the probe of the tap included.
+                phone.Until(() => OpenConnections("127.0.0.41") == 0, 5000, "the probe to close");
             }
         }
 
@@ -160,6 +165,12 @@ namespace Valbetra.Uvc.Tests
                 var list = phone.ViewModel<DeviceListViewModel>();
                 phone.Until(() => list.Devices[0].ImgName == "network_yellow.png");
             }
+        }
+
+        private static int OpenConnections(string address)
+        {
+            return IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpConnections().Count(c => c.State == TcpState.Established
+                && c.RemoteEndPoint.Port == 502 && (c.RemoteEndPoint.Address.IsIPv4MappedToIPv6 ? c.RemoteEndPoint.Address.MapToIPv4() : c.RemoteEndPoint.Address).ToString() == address);
         }
 
         private static System.Action<ValbetraSettings> SaveRange(int first, int end)

@@ -1,3 +1,4 @@
+using Valbetra.Uvc.Mobile.Model;
 using Valbetra.Uvc.Mobile.ViewModels;
 using Xunit;
 
@@ -96,6 +97,16 @@ namespace Valbetra.Uvc.Tests
                 phone.Until(() => vm.FanValue == 0);
                 phone.Type("tap fanup");
                 phone.WaitFor("write prmRomIdxSpeedLevel = 1");
+
+                // Out of the installer state: that state is left first, and manual taken after a pause.
+                controller.Set("UnitMode", "2");
+                controller.Set("BusinessLogicState", "10");
+                phone.Until(() => !vm.IsProgramManual && BaseViewModel.dataManager.CurrentBLState.Value == BoardBusinessLogicStates.Installer);
+                phone.Type("tap fanup");
+                phone.WaitFor("write prmRequiredBLState = 10");
+                var pause = System.Diagnostics.Stopwatch.StartNew();
+                phone.WaitFor("write prmRequiredBLState = 1");
+                Assert.True(pause.ElapsedMilliseconds > 1000);
             }
         }
 

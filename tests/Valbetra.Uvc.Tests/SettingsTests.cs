@@ -25,7 +25,7 @@ namespace Valbetra.Uvc.Tests
         [Fact]
         public void SettingsShowWhatTheControllerHolds()
         {
-            using (PhoneSession.Controller("127.0.0.61", "Kitchen UVC", "FilterRemainingTime=120", "NumOfWeekProgram=3",
+            using (var controller = PhoneSession.Controller("127.0.0.61", "Kitchen UVC", "FilterRemainingTime=120", "NumOfWeekProgram=3",
                 "NightModeStartHour=22", "NightModeStartMin=30", "NightModeEndHour=6", "Hac1Components=16", "SystemComponents=32",
                 "InitCalibrationFlowEx=1000", "WeeklyCalibrationFlowEx=1100"))
             using (var phone = new PhoneSession(s => PhoneSession.SaveDevices(s, "127.0.0.61")))
@@ -35,13 +35,22 @@ namespace Valbetra.Uvc.Tests
                 Assert.Equal((new TimeSpan(22, 30, 0), new TimeSpan(6, 0, 0)), (vm.StartTime, vm.EndTime));
                 Assert.True(vm.IsAfterheatActive && vm.IsServoflowComponentEnabled);
                 Assert.Equal(90, vm.RemainingRPMPercent);
+
+                // Once closed, the settings no longer follow the main screen's poll.
+                var raised = 0;
+                vm.PropertyChanged += (sender, args) => raised++;
+                phone.Type("back");
+                phone.WaitFor("=== MainDevicePage");
+                controller.Set("WeeklyCalibrationFlowSupl", "1200");
+                phone.Until(() => BaseViewModel.dataManager.WeeklyCalibrationFlowSupl.Value == 1200);
+                Assert.Equal(0, raised);
             }
         }
 
         [Fact]
         public void WeekProgramSelectionWritesTheProgram()
         {
-            using (PhoneSession.Controller("127.0.0.62", "Kitchen UVC", "NumOfWeekProgram=3"))
+            using (var controller = PhoneSession.Controller("127.0.0.62", "Kitchen UVC", "NumOfWeekProgram=3"))
             using (var phone = new PhoneSession(s => PhoneSession.SaveDevices(s, "127.0.0.62")))
             {
                 OpenSettings(phone, "127.0.0.62");
@@ -63,6 +72,14 @@ namespace Valbetra.Uvc.Tests
                 phone.Type("back");
                 phone.WaitFor("=== SettingsPage");
                 phone.WaitFor("[label] Program10");
+
+                // The week screen takes the program that the controller reports when it opens.
+                controller.Set("NumOfWeekProgram", "10");
+                phone.Type("tap week");
+                phone.WaitFor("=== WeekProgrammPage");
+                var single = phone.ViewModel<WeekProgrammViewModel>();
+                Assert.True(single.IsW11);
+                Assert.Same(single.SelectedProgramm, single.W11test);
             }
         }
 
@@ -109,12 +126,15 @@ namespace Valbetra.Uvc.Tests
         [Fact]
         public void NightModeWritesTheFourTimes()
         {
-            using (PhoneSession.Controller("127.0.0.65", "Kitchen UVC", "NightModeStartHour=22", "NightModeEndHour=6"))
+            using (var controller = PhoneSession.Controller("127.0.0.65", "Kitchen UVC", "NightModeStartHour=22", "NightModeEndHour=6"))
             using (var phone = new PhoneSession(s => PhoneSession.SaveDevices(s, "127.0.0.65")))
             {
                 OpenSettings(phone, "127.0.0.65");
+                phone.WaitFor("[label] Start 22:00:00");
+                // The night mode screen shows what its own read brings.
+                controller.Set("NightModeStartHour", "20");
                 phone.Type("tap night");
-                phone.WaitFor("Start time 22:00");
+                phone.WaitFor("Start time 20:00");
                 phone.Type("tap start");
                 phone.Type("type timePicker 21:45");
                 phone.Type("tap end");

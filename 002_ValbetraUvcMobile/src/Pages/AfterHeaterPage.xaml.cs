@@ -92,9 +92,9 @@ namespace Valbetra.Uvc.Mobile.Pages
                 {
                     bool isPhoneX = false;
 
-                    double result = height / width;
+                    double result = Math.Max(height, width) / Math.Min(height, width);
 
-                    // The height/width ratio must lie within 0.0015 of the constant for this flag
+                    // The long/short side ratio must lie within 0.0015 of the constant for this flag
                     // to be set.
                     if (Math.Abs(result - 2.16666674613953F) < 0.0015F)
                     {

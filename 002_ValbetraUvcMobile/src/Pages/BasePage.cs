@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Valbetra.Uvc.Mobile.ViewModels;
 using Xamarin.Forms;
 
@@ -6,7 +7,8 @@ namespace Valbetra.Uvc.Mobile.Pages
 {
     /// <summary>
     /// Base of the app's pages: the button sizes the pages pick by device, the back handler, and
-    /// the view model's Resume and Suspend as the page appears and disappears.
+    /// the view model's Resume and Suspend as the page appears and disappears, and its Stop once
+    /// the page has left the navigation stack.
     /// </summary>
     public class BasePage : ContentPage
     {
@@ -48,6 +50,8 @@ namespace Valbetra.Uvc.Mobile.Pages
         {
             base.OnDisappearing();
             (BindingContext as BaseViewModel)?.Suspend();
+            if (!Navigation.NavigationStack.Contains(this))
+                (BindingContext as BaseViewModel)?.Stop();
         }
     }
 }

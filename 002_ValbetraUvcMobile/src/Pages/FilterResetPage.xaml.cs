@@ -77,7 +77,7 @@ namespace Valbetra.Uvc.Mobile.Pages
                 {
                     bool isPhoneX = false;
 
-                    double result = height / width;
+                    double result = Math.Max(height, width) / Math.Min(height, width);
 
                     // Within 0.0015 of the constant counts as a match. For example, a ratio of
                     // 2.1680 misses by about 0.0013 and still passes.

@@ -289,11 +289,10 @@ namespace Valbetra.Uvc.Mobile.Pages
                 if (Device.RuntimePlatform == "iOS")
                 {
                     bool isXDevice = false;
-                    double ratio = height / width;
-                    // The notch detection depends on the exact aspect ratio: a height/width of
-                    // 2.1666667 within 0.0015 marks the tall-screen phones, e.g. 812 / 375 =
-                    // 2.1653 passes (difference 0.0013). In landscape the ratio is below 1, so
-                    // isXDevice is never set there by this test.
+                    double ratio = Math.Max(height, width) / Math.Min(height, width);
+                    // The notch detection depends on the exact aspect ratio: a long/short side
+                    // ratio of 2.1666667 within 0.0015 marks the tall-screen phones in either
+                    // orientation, e.g. 812 / 375 = 2.1653 passes (difference 0.0013).
                     if (Math.Abs(ratio - 2.1666667f) < 0.0015f)
                     {
                         isXDevice = true;

@@ -117,9 +117,9 @@ namespace Valbetra.Uvc.Mobile.Pages
                 {
                     bool isPhoneX = false;
 
-                    double result = height / width;
+                    double result = Math.Max(height, width) / Math.Min(height, width);
 
-                    // The flag is set only when the height/width ratio lies within 0.0015 of the
+                    // The flag is set only when the long/short side ratio lies within 0.0015 of the
                     // constant.
                     if (Math.Abs(result - 2.16666674613953F) < 0.0015F)
                     {

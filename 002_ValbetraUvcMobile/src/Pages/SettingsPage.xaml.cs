@@ -102,9 +102,9 @@ namespace Valbetra.Uvc.Mobile.Pages
                     // This is decided again on every pass from the current size alone.
                     bool isPhoneX = false;
 
-                    double result = height / width;
+                    double result = Math.Max(height, width) / Math.Min(height, width);
 
-                    // Compares the height/width ratio to a fixed value within 0.0015. For example,
+                    // Compares the long/short side ratio to a fixed value within 0.0015. For example,
                     // a result of 2.1660 differs by about 0.0007 and matches.
                     if (Math.Abs(result - 2.16666674613953F) < 0.0015F)
                     {

@@ -5,20 +5,19 @@ namespace Valbetra.Uvc.Mobile.ViewModels
     public class CommandsListViewModel : MvxNotifyPropertyChanged
     {
         /// <summary>
-        /// Shared across all instances, so every item reports the same Index: the count of items
-        /// created so far.
+        /// Shared across all instances: the count of items created so far.
         /// </summary>
         static int index = 0;
         public CommandsListViewModel(string _Name,string _ImgSource)
         {
-            index++;
+            Index = ++index;
             Name = _Name;
             ImgSource = _ImgSource;
         }
         /// <summary>
-        /// Reads the shared counter at call time, not the value when this item was built.
+        /// The shared counter as it was when this item was built.
         /// </summary>
-        public int Index { get { return index; } }
+        public int Index { get; }
         private string name = "";
         public string Name {
             get
@@ -58,11 +57,12 @@ namespace Valbetra.Uvc.Mobile.ViewModels
             }
             set { isVisibleSub = value;
                 RaisePropertyChanged(() => IsVisibleSub);
+                RaisePropertyChanged(() => RotateArray);
             }
         }
         /// <summary>
-        /// Arrow rotation for the expander: -90 while the sub list is shown, 90 otherwise. No
-        /// change notice is raised for it when IsVisibleSub changes.
+        /// Arrow rotation for the expander: -90 while the sub list is shown, 90 otherwise; raised
+        /// again whenever IsVisibleSub changes.
         /// </summary>
         public int RotateArray { 
             get {

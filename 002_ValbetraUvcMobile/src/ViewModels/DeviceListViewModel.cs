@@ -134,10 +134,9 @@ namespace Valbetra.Uvc.Mobile.ViewModels
             {
                 Dialogs.ShowLoading(Resources["UserDialog_Message1"]);
                 Address = device.Address;
+                ModbusEthernetTransportBase MET = new ModbusEthernetTransportBase(Address, 502);
                 try
                 {
-                    ModbusEthernetTransportBase MET = new ModbusEthernetTransportBase(Address, 502);
-
                     bool isConnect = await MET.CheckConnect(2000);
                     Dialogs.HideLoading();
                     if (isConnect)
@@ -184,6 +183,10 @@ namespace Valbetra.Uvc.Mobile.ViewModels
                 {
                     Dialogs.HideLoading();
                     Dialogs.Alert(Resources["UserDialog_Message2"], null, Resources["Button_ok"]);
+                }
+                finally
+                {
+                    MET.Disconnect();
                 }
             }
         }
@@ -273,7 +276,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
                 if (Devices != null && Devices.Count > 0)
                 {
                     ModbusEthernetTransportBase MET = new ModbusEthernetTransportBase("127.0.0.1", 502);
-                    MET.MessageReceived += (sender, args) =>
+                    MET.MessageReceived += (sender, args) => Device.BeginInvokeOnMainThread(() =>
                     {
                         for (int i = 0; i < Devices.Count; i++)
                         {
@@ -289,7 +292,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
                             }
                         }
                         string someethingEvents = String.Format("{0}:{1}", args.RemoteAddress, args.RemotePort);
-                    };
+                    });
 
                     do
                     {
@@ -420,6 +423,10 @@ namespace Valbetra.Uvc.Mobile.ViewModels
                         {
                             Mvx.Trace("Get info from  " + hostname + " Error" + ex.Message);
                             continue;
+                        }
+                        finally
+                        {
+                            MET.Disconnect();
                         }
                     }
                     else

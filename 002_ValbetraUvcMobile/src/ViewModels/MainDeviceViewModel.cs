@@ -335,17 +335,17 @@ namespace Valbetra.Uvc.Mobile.ViewModels
                 if (dataManager.CurrentBLState.Value == BoardBusinessLogicStates.Installer)
                 {
                     ParamsWrite(new[] { new ParameterRawData(ParameterNames.SetBusinessLogicState, RtdbDataConverter.ToRaw(10u)) });
-                    Task.Delay(1500);
+                    Task.Delay(1500).Wait();
                 }
                 else if (dataManager.CurrentBLState.Value == BoardBusinessLogicStates.Fireplace)
                 {
                     ParamsWrite(new[] { new ParameterRawData(ParameterNames.SetBusinessLogicState, RtdbDataConverter.ToRaw(9u)) });
-                    Task.Delay(1500);
+                    Task.Delay(1500).Wait();
                 }
                 else if (dataManager.CurrentBLState.Value == BoardBusinessLogicStates.Summer)
                 {
                     ParamsWrite(new[] { new ParameterRawData(ParameterNames.SetBusinessLogicState, RtdbDataConverter.ToRaw(6u)) });
-                    Task.Delay(1500);
+                    Task.Delay(1500).Wait();
                 }
                 ParamsWrite(new[] { new ParameterRawData(ParameterNames.SetBusinessLogicState, RtdbDataConverter.ToRaw((uint)ms)) });
             };
@@ -1556,7 +1556,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 		{
 			get
 			{
-				if (FanValue > 1)
+				if (FanValue >= 1)
 				{
 					return Color.Green;
 				}

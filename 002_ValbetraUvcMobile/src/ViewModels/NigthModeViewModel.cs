@@ -105,12 +105,12 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 			dataManager.RomIdxNightModeStartHour.Changed -= SetStartTime;
 			dataManager.RomIdxNightModeStartHour.Changed += SetStartTime;
 			// Either the hour or the minute may change alone, so each handler rebuilds the full
-			// time from both current values.
-			dataManager.RomIdxNightModeStartMin.Changed += (() => StartTime = new TimeSpan(
+			// time from both current values; the times this page shows follow it.
+			dataManager.RomIdxNightModeStartMin.Changed += (() => LStartTime = StartTime = new TimeSpan(
 				(int)dataManager.RomIdxNightModeStartHour.Value, (int)dataManager.RomIdxNightModeStartMin.Value, 0));
-			dataManager.RomIdxNightModeEndHour.Changed += (() => EndTime = new TimeSpan(
+			dataManager.RomIdxNightModeEndHour.Changed += (() => LEndTime = EndTime = new TimeSpan(
 				(int)dataManager.RomIdxNightModeEndHour.Value, (int)dataManager.RomIdxNightModeEndMin.Value, 0));
-			dataManager.RomIdxNightModeEndMin.Changed += (() => EndTime = new TimeSpan(
+			dataManager.RomIdxNightModeEndMin.Changed += (() => LEndTime = EndTime = new TimeSpan(
 				(int)dataManager.RomIdxNightModeEndHour.Value, (int)dataManager.RomIdxNightModeEndMin.Value, 0));
 
 			// Subscriptions come before the read so the values it returns reach the handlers.
@@ -123,7 +123,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 		}
 		public void SetStartTime()
 		{
-			StartTime = new TimeSpan(
+			LStartTime = StartTime = new TimeSpan(
                 (int)dataManager.RomIdxNightModeStartHour.Value,
 				(int)dataManager.RomIdxNightModeStartMin.Value, 0);
 		}

@@ -109,54 +109,73 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 
         public SettingsViewModel(IUserDialogs userDialogs) : base(userDialogs)
         {
-            // Subscribes to the shared data manager once, when the view model is created.
+            // Subscribes to the shared data manager once, when the view model is created; Stop
+            // unsubscribes when the page is closed.
             SetDepending(BaseViewModel.dataManager);
+        }
+
+        /// <summary>
+        /// What Stop runs to take this view model's handlers off the shared data manager.
+        /// </summary>
+        private readonly List<System.Action> unsubscribes = new List<System.Action>();
+
+        private void Subscribe(IRtdbDataHandler handler, System.Action changed)
+        {
+            handler.Changed += changed;
+            unsubscribes.Add(() => handler.Changed -= changed);
+        }
+
+        public override void Stop()
+        {
+            base.Stop();
+            unsubscribes.ForEach(unsubscribe => unsubscribe());
+            unsubscribes.Clear();
         }
 
         public void SetDepending(DataManager dataManager)
         {
-            dataManager.Hac1Components.Changed += () =>
+            Subscribe(dataManager.Hac1Components, () =>
             {
                 IsAfterheatActive = dataManager.Hac1Components.CheckComponent(Components.AfterHeater);
-            };
+            });
            
-            dataManager.NumOfWeekProgram.Changed += () =>
+            Subscribe(dataManager.NumOfWeekProgram, () =>
             {
                 // When no programme matches the number reported by the unit, the first programme
                 // is shown; programs must not be empty.
                 CurrentProgram =
                     BaseViewModel.programs.FirstOrDefault(
                         p => (uint) p.Number == dataManager.NumOfWeekProgram.Value) ?? BaseViewModel.programs[0];
-            };
+            });
 
-            dataManager.RomIdxNightModeStartHour.Changed += () =>
+            Subscribe(dataManager.RomIdxNightModeStartHour, () =>
             {
                 // Start and end times are rebuilt from both hour and minute whenever either one
                 // changes, so an update to only one still gives a whole time, for example hour 22
                 // and minute 30 give 22:30.
                 StartTime = new System.TimeSpan((int) dataManager.RomIdxNightModeStartHour.Value,
                     (int) dataManager.RomIdxNightModeStartMin.Value, 0);
-            };
+            });
 
-            dataManager.RomIdxNightModeStartMin.Changed += () =>
+            Subscribe(dataManager.RomIdxNightModeStartMin, () =>
             {
                 StartTime = new System.TimeSpan((int) dataManager.RomIdxNightModeStartHour.Value,
                     (int) dataManager.RomIdxNightModeStartMin.Value, 0);
-            };
+            });
 
-            dataManager.RomIdxNightModeEndHour.Changed += () =>
+            Subscribe(dataManager.RomIdxNightModeEndHour, () =>
             {
                 EndTime = new System.TimeSpan((int) dataManager.RomIdxNightModeEndHour.Value,
                     (int) dataManager.RomIdxNightModeEndMin.Value, 0);
-            };
+            });
 
-            dataManager.RomIdxNightModeEndMin.Changed += () =>
+            Subscribe(dataManager.RomIdxNightModeEndMin, () =>
             {
                 EndTime = new System.TimeSpan((int) dataManager.RomIdxNightModeEndHour.Value,
                     (int) dataManager.RomIdxNightModeEndMin.Value, 0);
-            };
+            });
 
-            dataManager.FilterRemainingTime.Changed += () =>
+            Subscribe(dataManager.FilterRemainingTime, () =>
             {
                 // Notifications are only raised when the remaining time has actually changed.
                 if (RemainingTime != dataManager.FilterRemainingTime.Value)
@@ -172,14 +191,14 @@ namespace Valbetra.Uvc.Mobile.ViewModels
                     RaisePropertyChanged(() => AHRow);
                     RaisePropertyChanged(() => TRow);
                 }
-            };
+            });
 
-            dataManager.FilterDefaultTime.Changed += () =>
+            Subscribe(dataManager.FilterDefaultTime, () =>
             {
                 BaseCountDays = (int) dataManager.FilterDefaultTime.Value;
-            };
+            });
 
-            dataManager.Components.Changed += () =>
+            Subscribe(dataManager.Components, () =>
             {
                 // Servoflow takes one row in the layout; when it is present the night mode,
                 // after-heater and time rows each move up by one.
@@ -192,37 +211,37 @@ namespace Valbetra.Uvc.Mobile.ViewModels
                     RaisePropertyChanged(() => AHRow);
                     RaisePropertyChanged(() => TRow);
                 }
-            };
+            });
 
             // Each of the four calibration values feeds RemainingRPMPercent, so any one changing
             // raises it again.
-            dataManager.InitCalibrationFlowEx.Changed += () =>
+            Subscribe(dataManager.InitCalibrationFlowEx, () =>
             {
                 initCalibrationFlowEx = dataManager.InitCalibrationFlowEx.Value;
 
                 RaisePropertyChanged(() => RemainingRPMPercent);
-            };
+            });
 
-            dataManager.WeeklyCalibrationFlowEx.Changed += () =>
+            Subscribe(dataManager.WeeklyCalibrationFlowEx, () =>
             {
                 weeklyCalibrationFlowEx = dataManager.WeeklyCalibrationFlowEx.Value;
 
                 RaisePropertyChanged(() => RemainingRPMPercent);
-            };
+            });
 
-            dataManager.InitCalibrationFlowSupl.Changed += () =>
+            Subscribe(dataManager.InitCalibrationFlowSupl, () =>
             {
                 initCalibrationFlowSupl = dataManager.InitCalibrationFlowSupl.Value;
 
                 RaisePropertyChanged(() => RemainingRPMPercent);
-            };
+            });
 
-            dataManager.WeeklyCalibrationFlowSupl.Changed += () =>
+            Subscribe(dataManager.WeeklyCalibrationFlowSupl, () =>
             {
                 weeklyCalibrationFlowSupl = dataManager.WeeklyCalibrationFlowSupl.Value;
 
                 RaisePropertyChanged(() => RemainingRPMPercent);
-            };
+            });
 
             // The handlers are attached before the one-time read, so the values that read returns
             // are caught by them.

@@ -35,6 +35,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 		bool OnTimer()
 		{
 			RaisePropertyChanged("CurrentTime");
+			RaisePropertyChanged("CurrentDate");
 			return isRunTimer;
 		}
 

@@ -183,7 +183,12 @@ namespace Valbetra.Uvc.Mobile.ViewModels
                     // the write-back, so a device change is not sent back to the unit.
                     currentProgram = programs.FirstOrDefault(p => (uint)p.Number == numOfWeekProgram.Value) ??
                                      programs[0];
+                    currentProgram.UpdateCurrentSelectionByTime(DateTime.Now.DayOfWeek, (Hours)DateTime.Now.Hour);
+                    IsW11 = (currentProgram.Number == WeekProgramNumbers.P11);
+                    if (IsW11)
+                        W11test = currentProgram;
                     RaisePropertyChanged("SelectedProgramm");
+                    RaisePropertyChanged("DayProgList");
                 };
             ParamsOnceRead(GetDependending());
         }

@@ -64,7 +64,7 @@ namespace Valbetra.Uvc.Mobile.Droid.Connection.Transport
 				var ns = client.GetStream();
 				byte[] data = new byte[length];
 				ns.ReadTimeout = Timeout;
-				ns.Read(data, 0, data.Length);
+				Array.Resize(ref data, ns.Read(data, 0, data.Length));
 				return data;
 			} catch {
 				return null;
@@ -73,7 +73,7 @@ namespace Valbetra.Uvc.Mobile.Droid.Connection.Transport
 
 		public int BytesToRead {
 			get {
-				return client.Available;
+				return client != null ? client.Available : 0;
 			}
 		}
 
@@ -108,7 +108,7 @@ namespace Valbetra.Uvc.Mobile.Droid.Connection.Transport
 		protected override byte[] ReadNative()
 		{
 			// Reads only the bytes already buffered, so with none available this returns an empty
-			// array.
+			// array, and after Close null.
 			return ReadArray(BytesToRead);
 		}
 	}

@@ -29,7 +29,7 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
             var addres = DataConverter.ToBytes(this.startAddres); //Start addres
             var count = DataConverter.ToBytes(this.quantity); //Quantity of registers
             //TCP length
-            var len = DataConverter.ToBytes((ushort)(this.quantity.Value + 4));
+            var len = DataConverter.ToBytes((ushort)6);
             // RTU frame is 6 values (address, function, start, count); TCP adds a 6-value header
             // in front of the same fields, giving 12.
             var array = new int[tcp ? 12 : 6];

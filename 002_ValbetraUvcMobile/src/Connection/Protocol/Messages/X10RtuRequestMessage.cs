@@ -71,7 +71,7 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
             PairData<byte, byte> qtyData  = DataConverter.ToBytes(this.quantity);
             // This word goes into header bytes 4..5 of the TCP variant only; the RTU frame never
             // uses it.
-            PairData<byte, byte> length   = DataConverter.ToBytes((ushort)(this.quantity.Value + 5 + regsData.Length * 2));
+            PairData<byte, byte> length   = DataConverter.ToBytes((ushort)(7 + regsData.Length * 2));
 
             // Высчитаем длину данных
             int dataLength = regsData.Length * 2;
