@@ -27,7 +27,7 @@ namespace Valbetra.Uvc.Core
             observers.Add(observer);
         }
 
-        public void Unregisterobserver(IObserver observer)
+        public void UnregisterObserver(IObserver observer)
         {
             if (observer == null)
             {

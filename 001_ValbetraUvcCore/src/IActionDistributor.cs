@@ -8,6 +8,6 @@ namespace Valbetra.Uvc.Core
 	{
 		void RegisterObserver(IObserver observer);
 
-		void Unregisterobserver(IObserver observer);
+		void UnregisterObserver(IObserver observer);
 	}
 }

@@ -5,18 +5,18 @@ namespace Valbetra.Uvc.Core
     /// </summary>
     public class InformedObject : IInformedObject
     {
-        private readonly ApplicationEventTypes et;
+        private readonly ApplicationEventTypes eventType;
 
-        public InformedObject(ApplicationEventTypes et)
+        public InformedObject(ApplicationEventTypes eventType)
         {
-            this.et = et;
+            this.eventType = eventType;
         }
 
         public ApplicationEventTypes EventType
         {
             get
             {
-                return et;
+                return eventType;
             }
         }
 

@@ -10,20 +10,20 @@ namespace Valbetra.Uvc.Core.Containers
         /// Both values share the type TData. Readonly fixes only which object is held, and a
         /// mutable TData can still change internally.
         /// </summary>
-        private readonly TData frst;
-        private readonly TData scnd;
+        private readonly TData first;
+        private readonly TData second;
 
-        public ConstCouple(TData frst, TData scnd)
+        public ConstCouple(TData first, TData second)
         {
-            this.frst = frst;
-            this.scnd = scnd;
+            this.first = first;
+            this.second = second;
         }
 
         public TData First
         {
             get
             {
-                return frst;
+                return first;
             }
         }
 
@@ -31,7 +31,7 @@ namespace Valbetra.Uvc.Core.Containers
         {
             get
             {
-                return scnd;
+                return second;
             }
         }
     }

@@ -6,20 +6,20 @@ namespace Valbetra.Uvc.Core.Containers
     /// </summary>
     public class ConstPair<TFirst, TSecond> : IConstPair<TFirst, TSecond>
     {
-        private readonly TFirst f;
-        private readonly TSecond s;
+        private readonly TFirst first;
+        private readonly TSecond second;
 
-        public ConstPair(TFirst f, TSecond s)
+        public ConstPair(TFirst first, TSecond second)
         {
-            this.f = f;
-            this.s = s;
+            this.first = first;
+            this.second = second;
         }
 
         public TFirst First
         {
             get
             {
-                return f;
+                return first;
             }
         }
 
@@ -27,7 +27,7 @@ namespace Valbetra.Uvc.Core.Containers
         {
             get
             {
-                return s;
+                return second;
             }
         }
     }

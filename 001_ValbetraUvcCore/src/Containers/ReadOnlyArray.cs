@@ -1,7 +1,5 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
-using Valbetra.Uvc.Core.Exceptions;
 
 namespace Valbetra.Uvc.Core.Containers
 {
