@@ -1,5 +1,4 @@
 using System;
-using Valbetra.Uvc.Rtdb;
 
 namespace Valbetra.Uvc.Rtdb
 {
@@ -23,12 +22,12 @@ namespace Valbetra.Uvc.Rtdb
         /// </summary>
         public Action<BaseRtdbRow<TData, TConfigEntry>> Changed;
 
-        private event Action<IRtdbRow> interfaseEventChanged;
+        private event Action<IRtdbRow> interfaceChanged;
 
         event Action<IRtdbRow> IRtdbRow.Changed
         {
-            add { interfaseEventChanged += value; }
-            remove { interfaseEventChanged -= value; }
+            add { interfaceChanged += value; }
+            remove { interfaceChanged -= value; }
         }
 
 
@@ -79,13 +78,13 @@ namespace Valbetra.Uvc.Rtdb
         /// </summary>
         private void RaiseChanged()
         {
-            var r = Changed;
-            if (r != null)
-                r(this);
+            var changed = Changed;
+            if (changed != null)
+                changed(this);
 
-            var r2 = interfaseEventChanged;
-            if (r2 != null)
-                r2(this);
+            var untypedChanged = interfaceChanged;
+            if (untypedChanged != null)
+                untypedChanged(this);
         }
     }
 }

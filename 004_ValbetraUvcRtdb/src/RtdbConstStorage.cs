@@ -62,7 +62,7 @@ namespace Valbetra.Uvc.Rtdb
             // not int.MinValue. Keep a new entry's bounds consistent with the type class it uses.
             // Adding a parameter here is what makes it reachable through GetEntry; a parameter
             // left out makes GetEntry throw.
-            var rtdbValues = new List<IRtdbConfigEntry>
+            storage = new List<IRtdbConfigEntry>
             {
                 new UIntRtdbConfigEntry(ParameterNames.prmRTDBgenerateVers  ,uint.MaxValue,0,0 ,ParameterAccess.Read),  
                 new UIntRtdbConfigEntry(ParameterNames.prmSystemID  ,uint.MaxValue,0  ,4278206411 ,ParameterAccess.Write),  
@@ -438,9 +438,6 @@ namespace Valbetra.Uvc.Rtdb
                 new UIntRtdbConfigEntry(ParameterNames.HeatRecovery  ,1,0  ,0 ,ParameterAccess.Read),  
                 new UIntRtdbConfigEntry(ParameterNames.Co2Voc  ,1,0  ,0 ,ParameterAccess.Read)  
             }; 
-            // The list is fully built before it is stored, so the field never refers to a partly
-            // filled table.
-            storage = rtdbValues;
         }
 
     }

@@ -161,12 +161,11 @@ namespace Valbetra.Uvc.Rtdb
         /// Low byte is the minor number, next byte the major; the upper 16 bits are ignored. Minor
         /// pads to two digits, so 0x0105 gives "1.05".
         /// </summary>
-        public static string GetFirmvareVersion(uint raw)
+        public static string GetFirmwareVersion(uint raw)
         {
-            var unit32 = raw;
-            var v1 = unit32 & 0xff;
-            var v2 = (unit32 >> 8) & 0xff;
-            return string.Format("{0}.{1}", v2, v1.ToString("0#"));
+            var minor = raw & 0xff;
+            var major = (raw >> 8) & 0xff;
+            return string.Format("{0}.{1}", major, minor.ToString("0#"));
         }
 
         public static string GetString(params uint[] raws)

@@ -6,19 +6,16 @@ namespace Valbetra.Uvc.Rtdb.Logs
         /// Counters as read from the header; nothing ties them to the entry count.
         /// </summary>
         private readonly int lastAlarm;
-        private readonly int alarmAmout;
+        private readonly int alarmAmount;
 
-        public AlarmLogHeader(int lastAlarm, int alarmAmout)
+        public AlarmLogHeader(int lastAlarm, int alarmAmount)
         {
             this.lastAlarm = lastAlarm;
-            this.alarmAmout = alarmAmout;
+            this.alarmAmount = alarmAmount;
         }
 
         public int LastAlarm => this.lastAlarm;
 
-        /// <summary>
-        /// Returns the field spelled alarmAmout.
-        /// </summary>
-        public int AlarmAmount => this.alarmAmout;
+        public int AlarmAmount => this.alarmAmount;
     }
 }

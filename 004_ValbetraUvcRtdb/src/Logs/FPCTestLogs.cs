@@ -48,12 +48,12 @@ namespace Valbetra.Uvc.Rtdb.Logs
         public FPCTestStorage(FPCTestLogHeader header, IEnumerable<FPCTestLogEntry> entries)
         {
             this.header = header;
-            var dtS = new DateTimeComparer();
+            var comparer = new DateTimeComparer();
             // Sorts first, then drops null entries and entries stamped DateTime.MinValue, and
             // copies the result to an array so the sort and filters run once. OrderBy is stable,
             // so entries with equal time stamps keep their input order. A null source leaves
             // entries null.
-            this.entries = entries == null ? null : entries.OrderBy(s => s == null ? DateTime.MinValue : s.TimeStamp, dtS).Where(hle => hle != null).Where(hle => hle.TimeStamp != DateTime.MinValue).ToArray();
+            this.entries = entries == null ? null : entries.OrderBy(s => s == null ? DateTime.MinValue : s.TimeStamp, comparer).Where(hle => hle != null).Where(hle => hle.TimeStamp != DateTime.MinValue).ToArray();
         }
         public FPCTestLogHeader Header { get { return header; } }
         public IEnumerable<FPCTestLogEntry> Entries { get { return entries; } }

@@ -30,14 +30,14 @@ namespace Valbetra.Uvc.Rtdb.Logs
         {
             this.header = header;
 
-            var c = new DateTimeComparer();
+            var comparer = new DateTimeComparer();
             // When entries is null, Entries stays null and Count throws.
             if (entries != null)
             {
                 // Null entries sort as MinValue and are then removed; the sort is stable, so
                 // samples with equal stamps keep their input order.
                 this.entries = entries
-                    .OrderBy(s => s?.TimeStamp ?? DateTime.MinValue, c)
+                    .OrderBy(s => s?.TimeStamp ?? DateTime.MinValue, comparer)
                     .Where(hle => hle != null)
                     .Where(hle => hle.TimeStamp != DateTime.MinValue)
                     .ToArray();

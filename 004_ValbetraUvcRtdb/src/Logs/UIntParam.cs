@@ -1,5 +1,3 @@
-using System;
-
 using Valbetra.Uvc.Rtdb.Models;
 
 namespace Valbetra.Uvc.Rtdb.Logs
@@ -37,9 +35,7 @@ namespace Valbetra.Uvc.Rtdb.Logs
         /// </summary>
         private static uint RawConvert(ushort raw)
         {
-            return BitConverter.ToUInt16(
-                BitConverter.GetBytes(raw),
-                0);
+            return raw;
         }
 
         public override ParameterTypes Type => ParameterTypes.UINT;
