@@ -52,19 +52,19 @@ namespace Valbetra.Uvc.Mobile.Droid.Connection.Transport
 
 		protected override bool WriteNative(byte[] message) {
 			ReOpenSocketIfNeeded();
-			var ns = client.GetStream();
+			var stream = client.GetStream();
 			// Timeout is in milliseconds and applies to each write.
-			ns.WriteTimeout = Timeout;
-			ns.Write(message, 0, message.Length);
+			stream.WriteTimeout = Timeout;
+			stream.Write(message, 0, message.Length);
 			return true;
 		}
 
 		public byte[] ReadArray(int length) {
 			try {
-				var ns = client.GetStream();
+				var stream = client.GetStream();
 				byte[] data = new byte[length];
-				ns.ReadTimeout = Timeout;
-				Array.Resize(ref data, ns.Read(data, 0, data.Length));
+				stream.ReadTimeout = Timeout;
+				Array.Resize(ref data, stream.Read(data, 0, data.Length));
 				return data;
 			} catch {
 				return null;
@@ -84,7 +84,6 @@ namespace Valbetra.Uvc.Mobile.Droid.Connection.Transport
 					client.Close();
 				}
 
-				client = null;
 				client = new TcpClient();
 				client.Connect(Host, Port);
 			}
