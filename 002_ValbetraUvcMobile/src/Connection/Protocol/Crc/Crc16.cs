@@ -26,9 +26,9 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Crc
                 crc ^= b;
                 for (var i = 0; i < 8; i++)
                 {
-                    var b2 = crc & 0x01;
+                    var lowBit = crc & 0x01;
                     crc >>= 1;
-                    if (b2 != 0)
+                    if (lowBit != 0)
                         crc ^= 0xA001;
                 }
             }
@@ -57,9 +57,9 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Crc
                 crc ^= b;
                 for (var i = 0; i < 8; i++)
                 {
-                    var b2 = crc & 0x01;
+                    var lowBit = crc & 0x01;
                     crc >>= 1;
-                    if (b2 != 0)
+                    if (lowBit != 0)
                         crc ^= 0xA001;
                 }
             }
@@ -86,9 +86,9 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Crc
                 crc ^= b;
                 for (var i = 0; i < 8; i++)
                 {
-                    var b2 = crc & 0x01;
+                    var lowBit = crc & 0x01;
                     crc >>= 1;
-                    if (b2 != 0)
+                    if (lowBit != 0)
                         crc ^= 0xA001;
                 }
             }
@@ -113,9 +113,9 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Crc
                 crc ^= b;
                 for (var i = 0; i < 8; i++)
                 {
-                    var b2 = crc & 0x01;
+                    var lowBit = crc & 0x01;
                     crc >>= 1;
-                    if (b2 != 0)
+                    if (lowBit != 0)
                         crc ^= 0xA001;
                 }
             }

@@ -12,27 +12,27 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.DataTypes
         /// <summary>
         /// Преобразует два байта в одно слово
         /// </summary>
-        /// <param name="hight">Хай байт</param>
+        /// <param name="high">Хай байт</param>
         /// <param name="low">Лоу байт</param>
         /// 
         /// <returns>Слово</returns>
-        public static Word ToWord(int hight, int low)
+        public static Word ToWord(int high, int low)
         {
             // Both ints are cut to their low 8 bits before combining, so 0x1FF acts as 0xFF.
-            return ToWord((byte)hight, (byte)low);
+            return ToWord((byte)high, (byte)low);
         }
 
         /// <summary>
         /// Преобразует два байта в одно слово
         /// </summary>
-        /// <param name="hight">Хай байт</param>
+        /// <param name="high">Хай байт</param>
         /// <param name="low">Лоу байт</param>
         /// 
         /// <returns>Слово</returns>
-        public static Word ToWord(byte hight, byte low)
+        public static Word ToWord(byte high, byte low)
         {
             // For example 0x12 and 0x34 give 0x1234.
-            return new Word((ushort)((hight << 8) | low));
+            return new Word((ushort)((high << 8) | low));
         }
 
         /// <summary>
@@ -45,10 +45,10 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.DataTypes
         {
             // The first item of the pair is the upper nibble shifted down and the second is the
             // lower nibble: 0xA5 gives (10, 5).
-            int low  = value & 0xF0; // 1111 0000
-            int high = value & 0x0F; // 0000 1111
+            int highNibble = value & 0xF0; // 1111 0000
+            int lowNibble = value & 0x0F; // 0000 1111
 
-            return new PairData<int, int>(low >> 4, high);
+            return new PairData<int, int>(highNibble >> 4, lowNibble);
         }
 
         /// <summary>
@@ -90,10 +90,7 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.DataTypes
             var high = (ushort)(value >> 16);
             var low  = (ushort)value;
 
-            PairData<byte, byte> hh = ToBytes(high);
-            PairData<byte, byte> ll = ToBytes(low);
-
-            return new PairData<PairData<byte, byte>, PairData<byte, byte>>(hh, ll);
+            return new PairData<PairData<byte, byte>, PairData<byte, byte>>(ToBytes(high), ToBytes(low));
         }
 
         /// <summary>
@@ -143,14 +140,14 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.DataTypes
         public static IList<int> FromDataBytesToTetradCodes(IList<int> bytes, Func<int, int> convertToCode)
         {
             // Разделяем байты на тетрады
-            IList<int> bts = Tetrads.SplitIntoTetrads(bytes);
+            IList<int> tetrads = Tetrads.SplitIntoTetrads(bytes);
 
             // Преобразуем тетрады в коды
-            var ints = new int[bts.Count];
+            var ints = new int[tetrads.Count];
             // Each byte yields two codes, high nibble first, so the output is twice as long as the
             // input.
-            for (int i = 0; i < bts.Count; i++)
-                ints[i] = convertToCode(bts[i]);
+            for (int i = 0; i < tetrads.Count; i++)
+                ints[i] = convertToCode(tetrads[i]);
 
             return ints;
         }
@@ -259,15 +256,15 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.DataTypes
                 var tetrads = new int[bytes.Count * 2];
 
                 // Пройдем по всем байтам
-                for (int tetradIndex = 0, tetIndex = 0; tetradIndex < bytes.Count; ++tetradIndex, tetIndex += 2)
+                for (int byteIndex = 0, tetradIndex = 0; byteIndex < bytes.Count; ++byteIndex, tetradIndex += 2)
                 {
                     // Записываем тетрады в выходную коллекцию
                     int highTetrad, lowTetrad;
-                    // Index tetIndex takes the high nibble and tetIndex + 1 the low one: 0xA5
+                    // Index tetradIndex takes the high nibble and tetradIndex + 1 the low one: 0xA5
                     // gives 10, 5.
-                    SplitIntoTetrads(bytes[tetradIndex], out highTetrad, out lowTetrad);
-                    tetrads[tetIndex] = highTetrad;
-                    tetrads[tetIndex + 1] = lowTetrad;
+                    SplitIntoTetrads(bytes[byteIndex], out highTetrad, out lowTetrad);
+                    tetrads[tetradIndex] = highTetrad;
+                    tetrads[tetradIndex + 1] = lowTetrad;
                 }
 
                 return tetrads;
@@ -279,13 +276,13 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.DataTypes
             public static IList<int> ConcatIntoBytes(IList<int> tetrads)
             {
                 // Для начала проверяем, кратен ли массив тетрад 2
-                int lng = tetrads.Count >> 1;
+                int byteCount = tetrads.Count >> 1;
                 // An odd count rounds up, so the last byte holds a lone nibble in its high half: 3
                 // nibbles give 2 bytes.
-                if ((tetrads.Count & 1) == 1) lng++;
+                if ((tetrads.Count & 1) == 1) byteCount++;
 
                 // Создаем коллекцию с длиной массива в два раза меньше
-                var bytes = new int[lng];
+                var bytes = new int[byteCount];
 
                 // Пройдем по массиву байтов
                 for (int counter = 0; counter < tetrads.Count; ++counter)

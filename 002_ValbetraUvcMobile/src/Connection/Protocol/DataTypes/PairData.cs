@@ -11,33 +11,33 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.DataTypes
         /// <summary>
         /// Хай значение
         /// </summary>
-        private readonly THight h;
+        private readonly THight high;
 
         /// <summary>
         /// Лоу значение
         /// </summary>
-        private readonly TLow l;
+        private readonly TLow low;
 
         /// <summary>
         /// Создает новый объект данных
         /// </summary>
         /// 
-        /// <param name="hight">Хай-значение</param>
+        /// <param name="high">Хай-значение</param>
         /// <param name="low">Лоу-значение</param>
-        public PairData(THight hight, TLow low)
+        public PairData(THight high, TLow low)
         {
             // PairData is a readonly pair in which the first value is the high or first part, as
             // the DataConverter splits return it.
-            l = low;
-            h = hight;
+            this.low = low;
+            this.high = high;
         }
 
         /// <summary>
         /// Хай значение
         /// </summary>
-        public THight Hight
+        public THight High
         {
-            get { return h; }
+            get { return high; }
         }
 
         /// <summary>
@@ -45,7 +45,7 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.DataTypes
         /// </summary>
         public TLow Low
         {
-            get { return l; }
+            get { return low; }
         }
     }
 }

@@ -91,7 +91,7 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.DataTypes
             PairData<byte, byte> bytes = DataConverter.ToBytes(this);
             // The output shows the decimal value and then its bytes, high first: 4660 gives "4660
             // [0x12 ; 0x34]".
-            return string.Format("{0} [0x{1:X2} ; 0x{2:X2}]", value, bytes.Hight, bytes.Low);
+            return string.Format("{0} [0x{1:X2} ; 0x{2:X2}]", value, bytes.High, bytes.Low);
         }
 
         #endregion

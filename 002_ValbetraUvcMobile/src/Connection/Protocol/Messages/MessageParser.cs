@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using Valbetra.Uvc.Core.Exceptions;
 using Valbetra.Uvc.Mobile.Connection.Protocol.DataTypes;

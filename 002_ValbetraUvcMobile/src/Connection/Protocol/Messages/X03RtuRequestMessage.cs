@@ -8,8 +8,8 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
     /// </summary>
     public sealed class X03RtuRequestMessage : IRtuRequestMessage
     {
-        private readonly byte slaveAdrs;
-        private readonly Word startAddres;
+        private readonly byte slaveAddress;
+        private readonly Word startAddress;
         private readonly Word quantity;
         private readonly Word crc;
         private readonly int[] package;
@@ -18,15 +18,15 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
         /// <summary>
         /// Automatically calculates the CRC of the transmitted bytes
         /// </summary>
-        /// <param name="slaveAdrs">MODBUS address</param>
-        /// <param name="startAddres">Start address</param>
+        /// <param name="slaveAddress">MODBUS address</param>
+        /// <param name="startAddress">Start address</param>
         /// <param name="quantity">Number of words</param>
-        public X03RtuRequestMessage(byte slaveAdrs, Word startAddres, Word quantity, bool tcp)
+        public X03RtuRequestMessage(byte slaveAddress, Word startAddress, Word quantity, bool tcp)
         {
-            this.slaveAdrs = slaveAdrs;
-            this.startAddres = startAddres;
+            this.slaveAddress = slaveAddress;
+            this.startAddress = startAddress;
             this.quantity = quantity;
-            var addres = DataConverter.ToBytes(this.startAddres); //Start addres
+            var address = DataConverter.ToBytes(this.startAddress); //Start address
             var count = DataConverter.ToBytes(this.quantity); //Quantity of registers
             //TCP length
             var len = DataConverter.ToBytes((ushort)6);
@@ -37,11 +37,11 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
             {
                 // Start address and count go high byte first. For example, start 0x0010 and
                 // quantity 2 give [addr, 3, 0x00, 0x10, 0x00, 0x02].
-                array[0] = slaveAdrs;
+                array[0] = slaveAddress;
                 array[1] = (byte)Function;
-                array[2] = addres.Hight;
-                array[3] = addres.Low;
-                array[4] = count.Hight;
+                array[2] = address.High;
+                array[3] = address.Low;
+                array[4] = count.High;
                 array[5] = count.Low;
             }
             else
@@ -52,13 +52,13 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
                 array[1] = 1;
                 array[2] = 0;
                 array[3] = 0;
-                array[4] = len.Hight;//length
+                array[4] = len.High;//length
                 array[5] = len.Low;
-                array[6] = slaveAdrs;
+                array[6] = slaveAddress;
                 array[7] = (byte)Function;
-                array[8] = addres.Hight;
-                array[9] = addres.Low;
-                array[10] = count.Hight;
+                array[8] = address.High;
+                array[9] = address.Low;
+                array[10] = count.High;
                 array[11] = count.Low;
             }
             // The CRC is calculated over whichever array was built, so in TCP mode it covers the
@@ -66,7 +66,7 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
             crc = new Word(Protocol.CalcCrc(array));
             // Only the RTU package gets the CRC appended; the TCP package is framed from the array
             // alone.
-            if (!tcp) package = Protocol.CreatePackage(array, (int)crc);
+            if (!tcp) package = Protocol.CreatePackage(array, crc);
             else package = Protocol.CreatePackageTcp(array);
         }
 
@@ -89,7 +89,7 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
         /// </summary>
         public byte Address
         {
-            get { return slaveAdrs; }
+            get { return slaveAddress; }
         }
 
         /// <summary>
@@ -113,13 +113,13 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
         /// </summary>
         public Word StartingAddress
         {
-            get { return startAddres; }
+            get { return startAddress; }
         }
 
         /// <summary>
         /// Number of reading registers
         /// </summary>
-        public Word OuantityOfRegisters
+        public Word QuantityOfRegisters
         {
             get { return quantity; }
         }

@@ -1,6 +1,5 @@
 using Valbetra.Uvc.Mobile.Connection.Protocol.DataTypes;
 using Valbetra.Uvc.Mobile.Connection.Protocol.Protocols;
-using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -70,7 +69,7 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
             for (var i = 0; i < regsData.Length; i++)
             {
                 var data = DataConverter.ToBytes(regsData[i]);
-                preCrcPackage[3 + i * 2] = data.Hight;
+                preCrcPackage[3 + i * 2] = data.High;
                 preCrcPackage[4 + i * 2] = data.Low;
             }
 

@@ -16,12 +16,12 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
         /// <summary>
         /// Адрес
         /// </summary>
-        private readonly byte slaveAdrs;
+        private readonly byte slaveAddress;
 
         /// <summary>
         /// Адрес начального регистра
         /// </summary>
-        private readonly Word startAddres;
+        private readonly Word startAddress;
 
         /// <summary>
         /// Число регистров
@@ -41,18 +41,18 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
         /// <summary>
         /// Создает новый запрос чтения входных регистров
         /// </summary>
-        /// <param name="slaveAdrs">Адрес ведомого</param>
-        /// <param name="startAddres">Адрес начального регистра</param>
+        /// <param name="slaveAddress">Адрес ведомого</param>
+        /// <param name="startAddress">Адрес начального регистра</param>
         /// <param name="quantity">Количество регистров</param>
-        public X04RtuRequestMessage(byte slaveAdrs, Word startAddres, Word quantity)
+        public X04RtuRequestMessage(byte slaveAddress, Word startAddress, Word quantity)
         {
             // Сохраним параметры
-            this.slaveAdrs  = slaveAdrs;
-            this.startAddres = startAddres;
+            this.slaveAddress  = slaveAddress;
+            this.startAddress = startAddress;
             this.quantity  = quantity;
 
             // Преобразуем данные в байты
-            var addrData = DataConverter.ToBytes(this.startAddres);
+            var addrData = DataConverter.ToBytes(this.startAddress);
             // Both the start address and the count are split high byte first, as the frame layout
             // below expects.
             var qtyData  = DataConverter.ToBytes(this.quantity);
@@ -60,11 +60,11 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
             // Создаем кадр без контрольной суммы
             var preCrcPackage = new int[]
                                  {
-                                     slaveAdrs,
+                                     slaveAddress,
                                      (byte)Function,
-                                     addrData.Hight, // [2] Хай регистра
+                                     addrData.High, // [2] Хай регистра
                                      addrData.Low, // [3] Лоу регистра
-                                     qtyData.Hight, // [4] Хай числа регистров
+                                     qtyData.High, // [4] Хай числа регистров
                                      qtyData.Low // [5] Лоу числа регистров
                                  };
 
@@ -106,7 +106,7 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
         public byte Address
         {
             // The slave address is stored as given and is also byte 0 of the frame.
-            get { return slaveAdrs; }
+            get { return slaveAddress; }
         }
 
         /// <summary>
@@ -133,7 +133,7 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
         {
             // StartingAddress and QuantityOfRegisters return exactly the words written into bytes
             // 2..5 of the frame.
-            get { return startAddres; }
+            get { return startAddress; }
         }
 
         /// <summary>

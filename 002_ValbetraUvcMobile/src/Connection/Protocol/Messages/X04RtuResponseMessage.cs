@@ -1,6 +1,5 @@
 using Valbetra.Uvc.Mobile.Connection.Protocol.DataTypes;
 using Valbetra.Uvc.Mobile.Connection.Protocol.Protocols;
-using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -67,7 +66,7 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
             for (int i = 0, j = 3; i < regsData.Length; i++, j += 2)
             {
                 PairData<byte, byte> data = DataConverter.ToBytes(regsData[i]);
-                preCrcPackage[j]     = data.Hight;
+                preCrcPackage[j]     = data.High;
                 preCrcPackage[j + 1] = data.Low;
             }
 

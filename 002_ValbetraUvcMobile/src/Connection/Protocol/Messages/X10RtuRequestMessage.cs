@@ -19,12 +19,12 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
         /// <summary>
         /// Адрес
         /// </summary>
-        private readonly byte add;
+        private readonly byte slaveAddress;
 
         /// <summary>
         /// Адрес начального регистра
         /// </summary>
-        private readonly Word startAddres;
+        private readonly Word startAddress;
 
         /// <summary>
         /// Число регистров
@@ -49,12 +49,12 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
         /// <summary>
         /// Создает новый запрос записи в регистры
         /// </summary>
-        /// <param name="add">Адрес подчиненного</param>
-        /// <param name="startAddres">Адрес начального регистра</param>
+        /// <param name="slaveAddress">Адрес подчиненного</param>
+        /// <param name="startAddress">Адрес начального регистра</param>
         /// <param name="quantity">Количество регистров</param>
         /// <param name="registersData">Значения для записи</param>
         /// <param name="tcp">Использовать протокол TCP</param>
-        public X10RtuRequestMessage(byte add, Word startAddres, Word quantity, IEnumerable<Word> registersData, bool tcp)
+        public X10RtuRequestMessage(byte slaveAddress, Word startAddress, Word quantity, IEnumerable<Word> registersData, bool tcp)
         {
             if (registersData == null)
                 throw new ArgumentNullException("registersData");
@@ -62,12 +62,12 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
             // below see one fixed array.
             regsData        = registersData.ToArray();
             // Сохраним параметры
-            this.add        = add;
-            this.startAddres = startAddres;
+            this.slaveAddress = slaveAddress;
+            this.startAddress = startAddress;
             this.quantity   = quantity;
 
             // Преобразуем данные в байты
-            PairData<byte, byte> addrData = DataConverter.ToBytes(this.startAddres);
+            PairData<byte, byte> addrData = DataConverter.ToBytes(this.startAddress);
             PairData<byte, byte> qtyData  = DataConverter.ToBytes(this.quantity);
             // This word goes into header bytes 4..5 of the TCP variant only; the RTU frame never
             // uses it.
@@ -80,11 +80,11 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
             var preCrcPackage = new int[(!tcp ? 7 : 13) + dataLength];
             if (!tcp)
             {
-                preCrcPackage[0] = add;
+                preCrcPackage[0] = slaveAddress;
                 preCrcPackage[1] = (byte)Function;
-                preCrcPackage[2] = addrData.Hight; // [2] Хай регистра
+                preCrcPackage[2] = addrData.High; // [2] Хай регистра
                 preCrcPackage[3] = addrData.Low; // [3] Лоу регистра
-                preCrcPackage[4] = qtyData.Hight; // [4] Хай числа регистров
+                preCrcPackage[4] = qtyData.High; // [4] Хай числа регистров
                 preCrcPackage[5] = qtyData.Low; // [5] Лоу числа регистров
                 // The byte count is the register data length (2 per value), not the requested
                 // quantity.
@@ -99,29 +99,29 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
                 preCrcPackage[1]  = 1;
                 preCrcPackage[2]  = 0;
                 preCrcPackage[3]  = 0;
-                preCrcPackage[4]  = length.Hight;
+                preCrcPackage[4]  = length.High;
                 preCrcPackage[5]  = length.Low;
-                preCrcPackage[6]  = add;
+                preCrcPackage[6]  = slaveAddress;
                 preCrcPackage[7]  = (byte)Function;
-                preCrcPackage[8]  = addrData.Hight;
+                preCrcPackage[8]  = addrData.High;
                 preCrcPackage[9]  = addrData.Low;
-                preCrcPackage[10] = qtyData.Hight;
+                preCrcPackage[10] = qtyData.High;
                 preCrcPackage[11] = qtyData.Low;
                 preCrcPackage[12] = dataLength;
             }
 
             // И помещаем туда данные
-            int iterator = !tcp ? 7 : 13;
+            int dataIndex = !tcp ? 7 : 13;
             
             // Заполнение части
-            for (int i = 0; i < regsData.Length; i++, iterator += 2)
+            for (int i = 0; i < regsData.Length; i++, dataIndex += 2)
             {
                 // Each value is written high byte first.
                 var data = DataConverter.ToBytes(regsData[i]);
 
                 // Вставляем данные
-                preCrcPackage[iterator]   = data.Hight;
-                preCrcPackage[iterator + 1] = data.Low;
+                preCrcPackage[dataIndex]   = data.High;
+                preCrcPackage[dataIndex + 1] = data.Low;
             }
 
             // Вставляем контрольную сумму => получаем пакет
@@ -172,7 +172,7 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
         /// </summary>
         public byte Address
         {
-            get { return add; }
+            get { return slaveAddress; }
         }
 
         /// <summary>
@@ -196,7 +196,7 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
         /// </summary>
         public Word StartingAddress
         {
-            get { return startAddres; }
+            get { return startAddress; }
         }
 
         /// <summary>

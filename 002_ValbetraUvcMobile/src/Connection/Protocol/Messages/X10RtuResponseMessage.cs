@@ -16,12 +16,12 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
         /// <summary>
         /// Адрес
         /// </summary>
-        private readonly byte add;
+        private readonly byte slaveAddress;
 
         /// <summary>
         /// Адрес начального регистра
         /// </summary>
-        private readonly Word startAddres;
+        private readonly Word startAddress;
 
         /// <summary>
         /// Число регистров
@@ -41,31 +41,31 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
         /// <summary>
         /// Создает новый объект сообщения для ответа X10
         /// </summary>
-        /// <param name="add">Адрес ведомого устройства</param>
-        /// <param name="startAddres">Начальный регистр</param>
+        /// <param name="slaveAddress">Адрес ведомого устройства</param>
+        /// <param name="startAddress">Начальный регистр</param>
         /// <param name="quantity">Количество записанных регистров</param>
-        public X10RtuResponseMessage(byte add, Word startAddres, Word quantity)
+        public X10RtuResponseMessage(byte slaveAddress, Word startAddress, Word quantity)
         {
             // Сохраним параметры
-            this.add        = add;
+            this.slaveAddress = slaveAddress;
             // Unlike the request, this reply carries no data, only the echo of the start address
             // and the count.
-            this.startAddres = startAddres;
+            this.startAddress = startAddress;
             this.quantity   = quantity;
 
             // Преобразуем данные в байты
-            PairData<byte, byte> addrData = DataConverter.ToBytes(this.startAddres);
+            PairData<byte, byte> addrData = DataConverter.ToBytes(this.startAddress);
             // Both words are split high byte first for bytes 2..5.
             PairData<byte, byte> qtyData  = DataConverter.ToBytes(this.quantity);
 
             // Создаем кадр без контрольной суммы
             var preCrcPackage = new int[]
                                  {
-                                     add,
+                                     slaveAddress,
                                      (byte)Function,
-                                     addrData.Hight, // [2] Хай регистра
+                                     addrData.High, // [2] Хай регистра
                                      addrData.Low, // [3] Лоу регистра
-                                     qtyData.Hight, // [4] Хай числа регистров
+                                     qtyData.High, // [4] Хай числа регистров
                                      qtyData.Low // [5] Лоу числа регистров
                                  };
 
@@ -106,7 +106,7 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
         public byte Address
         {
             // The address given to the constructor, also frame byte 0.
-            get { return add; }
+            get { return slaveAddress; }
         }
 
         /// <summary>
@@ -134,7 +134,7 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
         {
             // StartingAddress and QuantityOfRegisters echo what was passed in; nothing checks them
             // against any request.
-            get { return startAddres; }
+            get { return startAddress; }
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using Valbetra.Uvc.Mobile.Connection.Protocol.DataTypes;
 using Valbetra.Uvc.Mobile.Connection.Protocol.Protocols;
-using System;
 using System.Collections.Generic;
 
 namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
@@ -18,7 +17,7 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
         /// <summary>
         /// Адрес тепловычислителя
         /// </summary>
-        private readonly byte add;
+        private readonly byte slaveAddress;
 
         /// <summary>
         /// Длины данных
@@ -48,7 +47,7 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
         public X14RtuRequestMessage(byte slaveAddress, params X14RtuSubRequest[] subRequests)
         {
             // Сохраним параметры
-            add     = slaveAddress;
+            this.slaveAddress = slaveAddress;
             // The caller's array is kept by reference, not copied; a null array throws on Length
             // below.
             subReqs = subRequests;
@@ -57,7 +56,7 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
             const int baseLength = 3;
 
             // Высчитаем длину подзапросов
-            int dataLength = subRequests.Length * 7; // 7 байт у каждого подзапроса
+            int dataLength = subRequests.Length * X14RtuSubRequest.ByteLength; // 7 байт у каждого подзапроса
             // Each sub-request is 7 bytes, so the byte count overflows one byte beyond 36
             // sub-requests (36 * 7 = 252).
             byteCount = (byte)dataLength;
@@ -66,7 +65,7 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
             var preCrcPackage = new int[baseLength + byteCount];
 
             // Заполняем базовый пакет
-            preCrcPackage[0] = add; // [0] Адрес
+            preCrcPackage[0] = slaveAddress; // [0] Адрес
             // Byte 2 holds the total sub-request length, e.g. 2 sub-requests give 14 and a body of
             // 17 values.
             preCrcPackage[1] = (byte)Function;
@@ -83,21 +82,21 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
 
                 // Добавим файл
                 PairData<byte, byte> refData = DataConverter.ToBytes(subRequest.FileNumber);
-                preCrcPackage[j + 1] = refData.Hight;
+                preCrcPackage[j + 1] = refData.High;
                 preCrcPackage[j + 2] = refData.Low;
 
                 // Добавим записи
                 refData = DataConverter.ToBytes(subRequest.RecordNumber);
-                preCrcPackage[j + 3] = refData.Hight;
+                preCrcPackage[j + 3] = refData.High;
                 preCrcPackage[j + 4] = refData.Low;
 
                 // Добавим длину команды
                 refData = DataConverter.ToBytes(subRequest.RecordLength);
-                preCrcPackage[j + 5] = refData.Hight;
+                preCrcPackage[j + 5] = refData.High;
                 preCrcPackage[j + 6] = refData.Low;
 
                 // Увеличим на байты подзапроса (чтобы задать место следующему)
-                j += 7;
+                j += X14RtuSubRequest.ByteLength;
             }
 
             // Втавляем контрольную сумму => получаем пакет
@@ -136,7 +135,7 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
         /// </summary>
         public byte Address
         {
-            get { return add; }
+            get { return slaveAddress; }
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using Valbetra.Uvc.Mobile.Connection.Protocol.DataTypes;
 using Valbetra.Uvc.Mobile.Connection.Protocol.Protocols;
-using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -24,7 +23,7 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
         /// <summary>
         /// Адрес
         /// </summary>
-        private readonly byte add;
+        private readonly byte slaveAddress;
 
         /// <summary>
         /// Длина данных для ответа
@@ -54,7 +53,7 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
         public X14RtuResponseMessage(byte slaveAddress, params X14RtuSubResponse[] subResponses)
         {
             // Сохраним параметры
-            add      = slaveAddress;
+            this.slaveAddress = slaveAddress;
             // The array is kept by reference; a null array throws in Sum below.
             subResp  = subResponses;
 
@@ -62,16 +61,15 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
             const int baseLength = 3;
 
             // Высчитаем длину всех подзапросов
-            int dataLength = subResponses.Sum(resp => resp.GetSize());
             // The total is cut to one byte, so sums above 255 wrap and no longer match the data
             // that follows.
-            this.dataLength = (byte)dataLength;
+            this.dataLength = (byte)subResponses.Sum(resp => resp.GetSize());
 
             // Создадим часть пакета
             var preCrcPackage = new int[baseLength + this.dataLength];
 
             // Заполняем базовый пакет
-            preCrcPackage[0] = add; // [0] Адрес
+            preCrcPackage[0] = slaveAddress; // [0] Адрес
             preCrcPackage[1] = (byte)Function;
             // Byte 2 is the total length of all sub-responses.
             preCrcPackage[2] = this.dataLength;
@@ -126,7 +124,7 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
         /// </summary>
         public byte Address
         {
-            get { return add; }
+            get { return slaveAddress; }
         }
 
         /// <summary>

@@ -25,7 +25,7 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
         /// <summary>
         /// Длина записи
         /// </summary>
-        private readonly Word recordLng;
+        private readonly Word recordLength;
 
         /// <summary>
         /// Создает новый объект запроса
@@ -39,7 +39,7 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
             // the order file, record, length.
             this.fileNum  = fileNumber;
             this.recordNum  = recordNumber;
-            this.recordLng = recordLength;
+            this.recordLength = recordLength;
         }
 
         /// <summary>
@@ -75,7 +75,7 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
         public Word RecordLength
         {
             // In the frame this value is the number of registers to read.
-            get { return recordLng; }
+            get { return recordLength; }
         }
     }
 }

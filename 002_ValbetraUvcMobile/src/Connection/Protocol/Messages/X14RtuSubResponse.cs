@@ -11,7 +11,7 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
         /// <summary>
         /// Длина данных для ответа
         /// </summary>
-        private readonly int fileRespLng;
+        private readonly int fileResponseLength;
 
         /// <summary>
         /// Полученные данные
@@ -25,7 +25,7 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
         public X14RtuSubResponse(params Word[] registersData)
         {
             // The length counts the type byte plus 2 bytes per register: 3 registers give 7.
-            fileRespLng = registersData.Length * 2 + 1;
+            fileResponseLength = registersData.Length * 2 + 1;
             // The caller's array is kept without a copy; a null array throws on Length above.
             regsData    = registersData;
         }
@@ -35,7 +35,7 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
         /// </summary>
         public int FileResponseLength
         {
-            get { return fileRespLng; }
+            get { return fileResponseLength; }
         }
 
         /// <summary>
@@ -62,7 +62,7 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
         public int GetSize()
         {
             // The extra 1 is the leading length byte itself, so 3 registers take 8 bytes.
-            return fileRespLng + 1; // +1 - байт типа
+            return fileResponseLength + 1; // +1 - байт типа
         }
 
         /// <summary>
@@ -75,7 +75,7 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
             var array = new byte[GetSize()];
             // Byte 0 is the length and byte 1 the reference type; the length is cut to a byte
             // above 255.
-            array[0] = (byte)fileRespLng;
+            array[0] = (byte)fileResponseLength;
             array[1] = (byte)ReferenceType;
 
             // Начинаем с третьего байта
@@ -83,7 +83,7 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.Messages
             foreach (Word word in RegistersData)
             {
                 PairData<byte, byte> data = DataConverter.ToBytes(word);
-                array[j] = data.Hight;
+                array[j] = data.High;
                 array[j + 1] = data.Low;
                 j += 2;
             }
