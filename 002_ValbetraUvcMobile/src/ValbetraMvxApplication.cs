@@ -1,7 +1,5 @@
 using Valbetra.Uvc.Mobile.ViewModels;
 using MvvmCross.Core.ViewModels;
-using MvvmCross.Platform;
-using MvvmCross.Platform.IoC;
 using System;
 
 

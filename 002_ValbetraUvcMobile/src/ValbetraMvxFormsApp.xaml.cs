@@ -1,5 +1,4 @@
 using System;
-using Valbetra.Uvc.Mobile.Connection;
 using MvvmCross.Forms.Presenter.Core;
 using MvvmCross.Platform;
 using Plugin.Multilingual;

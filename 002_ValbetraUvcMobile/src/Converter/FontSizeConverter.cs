@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using Valbetra.Uvc.Mobile.Helpers;
 using Xamarin.Forms;
 
 namespace Valbetra.Uvc.Mobile.Converter

@@ -1,4 +1,3 @@
-using MvvmCross.Platform.Converters;
 using Xamarin.Forms;
 
 namespace Valbetra.Uvc.Mobile.Converter

@@ -44,8 +44,7 @@ namespace Valbetra.Uvc.Mobile.Helpers
 
         public void SetListOfDevices(List<UserDeviceListItemViewModel> list)
         {
-            string jsonString = JsonConvert.SerializeObject(list);
-            _settings.AddOrUpdateValue("ListOfDevices", jsonString);
+            _settings.AddOrUpdateValue("ListOfDevices", JsonConvert.SerializeObject(list));
             //refresh the list
             GetListOfDevices();
         }
@@ -54,11 +53,11 @@ namespace Valbetra.Uvc.Mobile.Helpers
         /// Reloads first so the index points into the list now in storage. The match is an exact,
         /// case-sensitive string comparison and returns the first hit, or -1.
         /// </summary>
-        public int CheckRecord(string Ip)
+        public int CheckRecord(string address)
         {
             //refresh the list to have the current records
             GetListOfDevices();
-            return ListofDevices.FindIndex(x => x.Address == Ip);
+            return ListofDevices.FindIndex(x => x.Address == address);
         }
 
         public void AddRecord(UserDeviceListItemViewModel model)
@@ -75,13 +74,12 @@ namespace Valbetra.Uvc.Mobile.Helpers
                 ListofDevices[index] = model;
             }
 
-            string jsonString = JsonConvert.SerializeObject(ListofDevices);
-            _settings.AddOrUpdateValue("ListOfDevices", jsonString);
+            _settings.AddOrUpdateValue("ListOfDevices", JsonConvert.SerializeObject(ListofDevices));
         }
 
-        public UserDeviceListItemViewModel GetRecord(string id)
+        public UserDeviceListItemViewModel GetRecord(string address)
         {
-            var index = CheckRecord(id);
+            var index = CheckRecord(address);
             if (index == -1)
             {
                 return null;
@@ -98,8 +96,7 @@ namespace Valbetra.Uvc.Mobile.Helpers
 
             ListofDevices.RemoveAt(index);
 
-            string jsonString = JsonConvert.SerializeObject(ListofDevices);
-            _settings.AddOrUpdateValue("ListOfDevices", jsonString);
+            _settings.AddOrUpdateValue("ListOfDevices", JsonConvert.SerializeObject(ListofDevices));
         }
 
 

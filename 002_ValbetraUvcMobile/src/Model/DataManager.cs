@@ -25,7 +25,7 @@ namespace Valbetra.Uvc.Mobile.Model
             FilterDefaultTime = new UIntRtdbDataHandler(rtdb.FilterDefaultTime);
             FanSpeed = new UIntRtdbDataHandler(rtdb.RomIdxSpeedLevel);
             Components = new SystemComponentsRtdbDataHandler(rtdb.SystemIDComponents);
-            ActiveComponets = new ActiveComponetsRtdbDataHandler(rtdb.SystemIDActiveComponents);
+            ActiveComponents = new ActiveComponetsRtdbDataHandler(rtdb.SystemIDActiveComponents);
             Hac1Components = new ActiveComponetsRtdbDataHandler(rtdb.RamIdxHac1Components);
             SystemID = new SystemIdRtdbDataHandler(rtdb.SystemID);
             CurrentBLState = new BusinessLogicStateRtdbDataHandler(rtdb.CurrentBLState);
@@ -73,7 +73,7 @@ namespace Valbetra.Uvc.Mobile.Model
         public UIntRtdbDataHandler FilterDefaultTime { get; }
         public UIntRtdbDataHandler FanSpeed { get; }
         public SystemComponentsRtdbDataHandler Components { get; }
-        public ActiveComponetsRtdbDataHandler ActiveComponets { get; }
+        public ActiveComponetsRtdbDataHandler ActiveComponents { get; }
         public ActiveComponetsRtdbDataHandler Hac1Components { get; }
         public SystemIdRtdbDataHandler SystemID { get; }
         public BusinessLogicStateRtdbDataHandler CurrentBLState { get; }

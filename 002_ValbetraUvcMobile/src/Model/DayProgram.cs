@@ -11,14 +11,14 @@ namespace Valbetra.Uvc.Mobile.Model
         /// </summary>
         public object Clone()
         {
-            var tmp = new DayProgram();
+            var copy = new DayProgram();
 
-            foreach (var v in this)
+            foreach (var entry in this)
             {
-                tmp.Add(v.Key, v.Value);
+                copy.Add(entry.Key, entry.Value);
             }
 
-            return tmp;
+            return copy;
         }
 
         /// <summary>
@@ -28,9 +28,9 @@ namespace Valbetra.Uvc.Mobile.Model
         {
             var retVal = new DayProgram();
 
-            foreach (Hours v in Enum.GetValues(typeof (Hours)))
+            foreach (Hours hour in Enum.GetValues(typeof (Hours)))
             {
-                retVal.Add(v, WeekProgramHourState.Off);
+                retVal.Add(hour, WeekProgramHourState.Off);
             }
 
             return retVal;
@@ -43,9 +43,9 @@ namespace Valbetra.Uvc.Mobile.Model
         {
             var retVal = new DayProgram();
 
-            foreach (Hours v in Enum.GetValues(typeof (Hours)))
+            foreach (Hours hour in Enum.GetValues(typeof (Hours)))
             {
-                retVal.Add(v, WeekProgramHourState.FanLevel3);
+                retVal.Add(hour, WeekProgramHourState.FanLevel3);
             }
 
             return retVal;

@@ -11,14 +11,14 @@ namespace Valbetra.Uvc.Mobile.Model
     {
         public object Clone()
         {
-            var tmp = new DayProgramCollection();
-            foreach (var v in this)
+            var copy = new DayProgramCollection();
+            foreach (var day in this)
             {
                 // Each day is cloned too, so editing an hour in the copy does not reach the
                 // original.
-                tmp.Add(v.Key, (DayProgram) v.Value.Clone());
+                copy.Add(day.Key, (DayProgram) day.Value.Clone());
             }
-            return tmp;
+            return copy;
         }
 
         public static DayProgramCollection CreateEmpty()

@@ -1,5 +1,4 @@
 using System;
-using Valbetra.Uvc.Mobile.Helpers;
 using Valbetra.Uvc.Rtdb;
 
 namespace Valbetra.Uvc.Mobile.Model
@@ -109,13 +108,13 @@ namespace Valbetra.Uvc.Mobile.Model
             Left = left.Data != 0;
             Right = right.Data != 0;
 
-            var tmp = SwicthAorBState.None;
+            var state = SwicthAorBState.None;
 
-            if (Left) tmp |= SwicthAorBState.PositionB;
+            if (Left) state |= SwicthAorBState.PositionB;
 
-            if (Right) tmp |= SwicthAorBState.PositionA;
+            if (Right) state |= SwicthAorBState.PositionA;
 
-            val = tmp;
+            val = state;
 
             base.OnChanged(sender);
         }

@@ -27,10 +27,10 @@ namespace Valbetra.Uvc.Mobile.Model
         /// <summary>
         /// Проверка на наличие того или иного комплектующего на плате
         /// </summary>
-        public bool CheckComponent(BoardComponents bc)
+        public bool CheckComponent(BoardComponents component)
         {
-            // True if any bit of bc is set, so a flag lying above 0xFFFF always returns false.
-            return (components & (uint) bc) != 0;
+            // True if any bit of component is set, so a flag lying above 0xFFFF always returns false.
+            return (components & (uint) component) != 0;
         }
 
 

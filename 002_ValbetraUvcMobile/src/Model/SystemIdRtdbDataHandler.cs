@@ -18,13 +18,12 @@ namespace Valbetra.Uvc.Mobile.Model
 
         protected override void OnChanged(IRtdbRow sender)
         {
-            var tmpOemSerial = ((Valbetra.Uvc.Rtdb.UIntRtdbRow) sender).Data;
+            var systemId = ((Valbetra.Uvc.Rtdb.UIntRtdbRow) sender).Data;
 
 
             // The top byte of the same row holds the system count. For example, 0x03000005 gives
             // 3, and the base still sets components to 0x0005.
-            var tmpSystem = (byte) (tmpOemSerial >> 24);
-            boardSystems = tmpSystem;
+            boardSystems = (byte) (systemId >> 24);
 
             base.OnChanged(sender);
         }

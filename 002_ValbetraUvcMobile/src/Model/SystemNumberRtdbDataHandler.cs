@@ -8,11 +8,11 @@ namespace Valbetra.Uvc.Mobile.Model
         public const string ValueFormatForGui = "{0:D16}";
         public const string ValueFormatForGuiCustomer2 = "3730-{0}-{1}-7738{2}";
 
-        private readonly UIntRtdbRow h;
-        private readonly UIntRtdbRow l;
+        private readonly UIntRtdbRow highRow;
+        private readonly UIntRtdbRow lowRow;
 
         private ulong val;
-        private string formVal;
+        private string formattedValue;
 
         /// <summary>
         /// идентификатор пользователя, для которого формируется серийный номер. 
@@ -30,12 +30,12 @@ namespace Valbetra.Uvc.Mobile.Model
         public SystemNumberRtdbDataHandler(UIntRtdbRow high, UIntRtdbRow low)
             : base(high, low)
         {
-            h = high;
-            l = low;
+            highRow = high;
+            lowRow = low;
 
             // Formatted with the CustomerID in force now; a later CustomerID change shows only
             // after the next row change.
-            formVal = ToFormatString(0);
+            formattedValue = ToFormatString(0);
         }
 
         public ulong Value => val;
@@ -43,19 +43,17 @@ namespace Valbetra.Uvc.Mobile.Model
         /// <summary>
         /// Значение серийного номера, прошедшее форматирование для вывода на ГУИ
         /// </summary>
-        public string FormatedValue => formVal;
+        public string FormattedValue => formattedValue;
 
         protected override void OnChanged(IRtdbRow sender)
         {
-            ulong tmpH = h.Data;
-            ulong tmpL = l.Data;
+            ulong high = highRow.Data;
+            ulong low = lowRow.Data;
 
-            // tmpH is a ulong, so the shift keeps all 32 bits: high 1 and low 2 give 4294967298. A
+            // high is a ulong, so the shift keeps all 32 bits: high 1 and low 2 give 4294967298. A
             // uint shifted by 32 would come back unchanged.
-            var tmp = tmpH << 32 | tmpL;
-
-            val = tmp;
-            formVal = ToFormatString(val);
+            val = high << 32 | low;
+            formattedValue = ToFormatString(val);
 
             base.OnChanged(sender);
         }
@@ -75,11 +73,11 @@ namespace Valbetra.Uvc.Mobile.Model
             // throw FormatException.
             if (CustomerID == 2)
             {
-                var tmpStrSn1 = strSerialNumber.Substring(5, 3);
-                var tmpStrSn2 = strSerialNumber.Substring(9, 6);
-                var tmpStrSn3 = strSerialNumber.Substring(20, 6);
+                var group1 = strSerialNumber.Substring(5, 3);
+                var group2 = strSerialNumber.Substring(9, 6);
+                var group3 = strSerialNumber.Substring(20, 6);
 
-                return Convert.ToUInt64($"{tmpStrSn1}{tmpStrSn2}{tmpStrSn3}");
+                return Convert.ToUInt64($"{group1}{group2}{group3}");
             }
 
             return Convert.ToUInt64(strSerialNumber);
@@ -95,12 +93,12 @@ namespace Valbetra.Uvc.Mobile.Model
                 // D16 pads to 16 digits and only the last 15 are kept. 123456789012345 becomes
                 // "3730-123-456789-7738012345", which ConvertToLong turns back into the same
                 // number.
-                var tmpStrSn = string.Format(ValueFormatForGui, target); //0000181530073728
-                var tmpStrSn1 = tmpStrSn.Substring(tmpStrSn.Length - 6, 6); //0000181530073728 
-                var tmpStrSn2 = tmpStrSn.Substring(tmpStrSn.Length - 12, 6); //0000181530073728 
-                var tmpStrSn3 = tmpStrSn.Substring(tmpStrSn.Length - 15, 3); //0000181530073728 
+                var digits = string.Format(ValueFormatForGui, target); //0000181530073728
+                var group3 = digits.Substring(digits.Length - 6, 6); //0000181530073728
+                var group2 = digits.Substring(digits.Length - 12, 6); //0000181530073728
+                var group1 = digits.Substring(digits.Length - 15, 3); //0000181530073728
 
-                return string.Format(ValueFormatForGuiCustomer2, tmpStrSn3, tmpStrSn2, tmpStrSn1);
+                return string.Format(ValueFormatForGuiCustomer2, group1, group2, group3);
             }
 
             return string.Format(ValueFormatForGui, target);

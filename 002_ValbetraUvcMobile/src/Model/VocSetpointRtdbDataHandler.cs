@@ -5,22 +5,22 @@ namespace Valbetra.Uvc.Mobile.Model
 {
     public class VocSetpointRtdbDataHandler : RtdbDataHandler
     {
-        private readonly UIntRtdbRow u1;
-        private readonly UIntRtdbRow u2;
-        private readonly UIntRtdbRow u3;
-        private readonly UIntRtdbRow e1;
-        private readonly UIntRtdbRow e2;
-        private readonly UIntRtdbRow e3;
+        private readonly UIntRtdbRow ppm1Unit;
+        private readonly UIntRtdbRow ppm2Unit;
+        private readonly UIntRtdbRow ppm3Unit;
+        private readonly UIntRtdbRow ppm1External;
+        private readonly UIntRtdbRow ppm2External;
+        private readonly UIntRtdbRow ppm3External;
 
-        public VocSetpointRtdbDataHandler(UIntRtdbRow u1, UIntRtdbRow u2, UIntRtdbRow u3, UIntRtdbRow e1, UIntRtdbRow e2, UIntRtdbRow e3)
-            : base(u1, u2, u3, e1, e2, e3)
+        public VocSetpointRtdbDataHandler(UIntRtdbRow ppm1Unit, UIntRtdbRow ppm2Unit, UIntRtdbRow ppm3Unit, UIntRtdbRow ppm1External, UIntRtdbRow ppm2External, UIntRtdbRow ppm3External)
+            : base(ppm1Unit, ppm2Unit, ppm3Unit, ppm1External, ppm2External, ppm3External)
         {
-            this.u1 = u1;
-            this.u2 = u2;
-            this.u3 = u3;
-            this.e1 = e1;
-            this.e2 = e2;
-            this.e3 = e3;
+            this.ppm1Unit = ppm1Unit;
+            this.ppm2Unit = ppm2Unit;
+            this.ppm3Unit = ppm3Unit;
+            this.ppm1External = ppm1External;
+            this.ppm2External = ppm2External;
+            this.ppm3External = ppm3External;
         }
 
         /// <summary>
@@ -35,16 +35,16 @@ namespace Valbetra.Uvc.Mobile.Model
         /// These read the rows live on each access, and Changed fires when any of the six rows
         /// changes.
         /// </summary>
-        public uint PPM1Unit => u1.Data;
+        public uint PPM1Unit => ppm1Unit.Data;
 
-        public uint PPM2Unit => u2.Data;
+        public uint PPM2Unit => ppm2Unit.Data;
 
-        public uint PPM3Unit => u3.Data;
+        public uint PPM3Unit => ppm3Unit.Data;
 
-        public uint PPM1External => e1.Data;
+        public uint PPM1External => ppm1External.Data;
 
-        public uint PPM2External => e2.Data;
+        public uint PPM2External => ppm2External.Data;
 
-        public uint PPM3External => e3.Data;
+        public uint PPM3External => ppm3External.Data;
     }
 }

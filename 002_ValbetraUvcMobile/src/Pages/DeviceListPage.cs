@@ -2,9 +2,6 @@ using System;
 using System.Linq;
 using Xamarin.Forms;
 using Valbetra.Uvc.Mobile.ViewModels;
-using Xamarin.Forms.Internals;
-using Xamarin.Forms.Xaml;
-using Valbetra.Uvc.Mobile;
 using MvvmCross.Platform;
 
 namespace Valbetra.Uvc.Mobile.Pages

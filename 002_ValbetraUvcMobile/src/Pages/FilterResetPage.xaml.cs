@@ -1,13 +1,8 @@
-using Acr.UserDialogs;
 using Valbetra.Uvc.Mobile.ViewModels;
 using MvvmCross.Platform;
-using MvvmCross.Platform.Platform;
-using Plugin.Connectivity;
 using System;
 using System.Linq;
-using System.Net.Sockets;
 using Xamarin.Forms;
-using Xamarin.Forms.Xaml;
 
 namespace Valbetra.Uvc.Mobile.Pages
 {
@@ -77,11 +72,11 @@ namespace Valbetra.Uvc.Mobile.Pages
                 {
                     bool isPhoneX = false;
 
-                    double result = Math.Max(height, width) / Math.Min(height, width);
+                    double ratio = Math.Max(height, width) / Math.Min(height, width);
 
                     // Within 0.0015 of the constant counts as a match. For example, a ratio of
                     // 2.1680 misses by about 0.0013 and still passes.
-                    if (Math.Abs(result - 2.16666674613953F) < 0.0015F)
+                    if (Math.Abs(ratio - 2.16666674613953F) < 0.0015F)
                     {
                         isPhoneX = true;
                     }

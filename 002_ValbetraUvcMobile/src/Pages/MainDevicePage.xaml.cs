@@ -2,9 +2,7 @@ using System;
 using Valbetra.Uvc.Mobile.ViewModels;
 using MvvmCross.Platform;
 using Xamarin.Forms;
-using Xamarin.Forms.Xaml;
 using System.Linq;
-using Valbetra.Uvc.Rtdb.Models;
 
 namespace Valbetra.Uvc.Mobile.Pages
 {
@@ -31,16 +29,16 @@ namespace Valbetra.Uvc.Mobile.Pages
         protected override void OnSizeAllocated(double width, double height)
         {
             base.OnSizeAllocated(width, height);
-            // gridViewModel is used with no null check further down, so this page needs a
-            // BaseViewModel as its binding context before it is first sized. model may still be
-            // null, and only IsLand is skipped then.
-            var gridViewModel = this.BindingContext as BaseViewModel;
+            // viewModel is used with no null check further down, so this page needs a
+            // BaseViewModel as its binding context before it is first sized. mainDeviceViewModel
+            // may still be null, and only IsLand is skipped then.
+            var viewModel = this.BindingContext as BaseViewModel;
             // Xamarin.Forms calls OnSizeAllocated many times with the same size; comparing against
             // the cached size runs the relayout only when the size really changes, such as on
             // rotation.
             if (width != this.width || height != this.height)
             {
-                var model = this.BindingContext as MainDeviceViewModel;
+                var mainDeviceViewModel = this.BindingContext as MainDeviceViewModel;
                 this.width = width;
                 this.height = height;
 
@@ -54,10 +52,10 @@ namespace Valbetra.Uvc.Mobile.Pages
                 // portrait branch.
                 if (width > height)
                 {
-                    gridViewModel.LogoHeightRequest = 30;
-                    if (model != null)
+                    viewModel.LogoHeightRequest = 30;
+                    if (mainDeviceViewModel != null)
                     {
-                        model.IsLand = true;
+                        mainDeviceViewModel.IsLand = true;
                     }
 
                     // The layout work is guarded on ingHouse, but it writes to MainGrid,
@@ -169,10 +167,10 @@ namespace Valbetra.Uvc.Mobile.Pages
                 }
                 else
                 {
-                    gridViewModel.LogoHeightRequest = 30;
-                    if (model != null)
+                    viewModel.LogoHeightRequest = 30;
+                    if (mainDeviceViewModel != null)
                     {
-                        model.IsLand = false;
+                        mainDeviceViewModel.IsLand = false;
                     }
                     if (ingHouse != null)
                     {
@@ -307,15 +305,15 @@ namespace Valbetra.Uvc.Mobile.Pages
                         {
                             if (width > height)
                             {
-                                gridViewModel.ButtonBorder = iPhone5ButtonBorder;
+                                viewModel.ButtonBorder = iPhone5ButtonBorder;
                                 // Truncating with (int) rounds toward zero: a radius of 25 becomes
                                 // (int)(25 * 0.8) = 20.
-                                gridViewModel.ButtonRadius = (int)(iPhone5ButtonRadius * 0.8);
+                                viewModel.ButtonRadius = (int)(iPhone5ButtonRadius * 0.8);
                             }
                             else
                             {
-                                gridViewModel.ButtonBorder = iPhone5ButtonBorder;
-                                gridViewModel.ButtonRadius = iPhone5ButtonRadius;
+                                viewModel.ButtonBorder = iPhone5ButtonBorder;
+                                viewModel.ButtonRadius = iPhone5ButtonRadius;
                             }
 
                         }
@@ -325,26 +323,26 @@ namespace Valbetra.Uvc.Mobile.Pages
                             {
                                 if (!isXDevice)
                                 {
-                                    gridViewModel.ButtonBorder = iPhoneButtonBorder_land;
-                                    gridViewModel.ButtonRadius = (int)(iPhoneButtonRadius_land * 0.8);
+                                    viewModel.ButtonBorder = iPhoneButtonBorder_land;
+                                    viewModel.ButtonRadius = (int)(iPhoneButtonRadius_land * 0.8);
                                 }
                                 else
                                 {
-                                    gridViewModel.ButtonBorder = iPhoneXButtonBorder_land;
-                                    gridViewModel.ButtonRadius = iPhoneXButtonRadius_land;
+                                    viewModel.ButtonBorder = iPhoneXButtonBorder_land;
+                                    viewModel.ButtonRadius = iPhoneXButtonRadius_land;
                                 }
                             }
                             else
                             {
                                 if (!isXDevice)
                                 {
-                                    gridViewModel.ButtonBorder = iPhoneButtonBorder;
-                                    gridViewModel.ButtonRadius = iPhoneButtonRadius;
+                                    viewModel.ButtonBorder = iPhoneButtonBorder;
+                                    viewModel.ButtonRadius = iPhoneButtonRadius;
                                 }
                                 else
                                 {
-                                    gridViewModel.ButtonBorder = iPhoneXButtonBorder;
-                                    gridViewModel.ButtonRadius = iPhoneXButtonRadius;
+                                    viewModel.ButtonBorder = iPhoneXButtonBorder;
+                                    viewModel.ButtonRadius = iPhoneXButtonRadius;
                                 }
                             }
                         }
@@ -356,13 +354,13 @@ namespace Valbetra.Uvc.Mobile.Pages
                     {
                         if (width > height)
                         {
-                            gridViewModel.ButtonBorder = iPadButtonBorder_land;
-                            gridViewModel.ButtonRadius = (int)(iPadButtonRadius_land * 0.8);
+                            viewModel.ButtonBorder = iPadButtonBorder_land;
+                            viewModel.ButtonRadius = (int)(iPadButtonRadius_land * 0.8);
                         }
                         else
                         {
-                            gridViewModel.ButtonBorder = iPadButtonBorder;
-                            gridViewModel.ButtonRadius = iPadButtonRadius;
+                            viewModel.ButtonBorder = iPadButtonBorder;
+                            viewModel.ButtonRadius = iPadButtonRadius;
                         }
                     }
                 }
@@ -370,22 +368,22 @@ namespace Valbetra.Uvc.Mobile.Pages
                 {
                     if (Device.Idiom == TargetIdiom.Tablet)
                     {
-                        gridViewModel.ButtonBorder = AndroidTabletButtonBorder;
-                        gridViewModel.ButtonRadius = AndroidTabletButtonRadius;
+                        viewModel.ButtonBorder = AndroidTabletButtonBorder;
+                        viewModel.ButtonRadius = AndroidTabletButtonRadius;
                     }
                     else
                     {
-                        gridViewModel.ButtonBorder = AndroidButtonBorder;
+                        viewModel.ButtonBorder = AndroidButtonBorder;
                         if (width > height)
                         {
                             // Android phones shrink the radius to 60% in landscape, for example
                             // (int)(30 * 0.6) = 18. Android tablets keep one radius in both
                             // orientations.
-                            gridViewModel.ButtonRadius = (int)(AndroidButtonRadius * 0.6);
+                            viewModel.ButtonRadius = (int)(AndroidButtonRadius * 0.6);
                         }
                         else
                         {
-                            gridViewModel.ButtonRadius = AndroidButtonRadius;
+                            viewModel.ButtonRadius = AndroidButtonRadius;
                         }
                     }
                 }

@@ -1,13 +1,8 @@
-using Acr.UserDialogs;
 using Valbetra.Uvc.Mobile.ViewModels;
 using MvvmCross.Platform;
-using MvvmCross.Platform.Platform;
-using Plugin.Connectivity;
 using System;
 using System.Linq;
-using System.Net.Sockets;
 using Xamarin.Forms;
-using Xamarin.Forms.Xaml;
 
 namespace Valbetra.Uvc.Mobile.Pages
 {
@@ -117,11 +112,11 @@ namespace Valbetra.Uvc.Mobile.Pages
                 {
                     bool isPhoneX = false;
 
-                    double result = Math.Max(height, width) / Math.Min(height, width);
+                    double ratio = Math.Max(height, width) / Math.Min(height, width);
 
                     // The flag is set only when the long/short side ratio lies within 0.0015 of the
                     // constant.
-                    if (Math.Abs(result - 2.16666674613953F) < 0.0015F)
+                    if (Math.Abs(ratio - 2.16666674613953F) < 0.0015F)
                     {
                         isPhoneX = true;
                     }

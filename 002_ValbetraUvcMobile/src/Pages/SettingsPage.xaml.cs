@@ -1,12 +1,7 @@
 using System;
 using System.Linq;
 using Valbetra.Uvc.Mobile.ViewModels;
-using Plugin.Connectivity;
 using Xamarin.Forms;
-using Plugin.Settings;
-using Plugin.Settings.Abstractions;
-using Xamarin.Forms.Xaml;
-using Acr.UserDialogs;
 using MvvmCross.Platform;
 
 namespace Valbetra.Uvc.Mobile.Pages
@@ -102,11 +97,11 @@ namespace Valbetra.Uvc.Mobile.Pages
                     // This is decided again on every pass from the current size alone.
                     bool isPhoneX = false;
 
-                    double result = Math.Max(height, width) / Math.Min(height, width);
+                    double ratio = Math.Max(height, width) / Math.Min(height, width);
 
                     // Compares the long/short side ratio to a fixed value within 0.0015. For example,
-                    // a result of 2.1660 differs by about 0.0007 and matches.
-                    if (Math.Abs(result - 2.16666674613953F) < 0.0015F)
+                    // a ratio of 2.1660 differs by about 0.0007 and matches.
+                    if (Math.Abs(ratio - 2.16666674613953F) < 0.0015F)
                     {
                         isPhoneX = true;
                     }

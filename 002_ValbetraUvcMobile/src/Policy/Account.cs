@@ -4,9 +4,9 @@ namespace Valbetra.Uvc.Mobile.Policy
 {
     public class Account
     {
-        private readonly string nm;
-        private readonly string pw;
-        private readonly Roles rl;
+        private readonly string name;
+        private readonly string password;
+        private readonly Roles role;
 
         /// <summary>
         /// Name must be non-null and non-empty; password may be null or empty.
@@ -21,13 +21,13 @@ namespace Valbetra.Uvc.Mobile.Policy
             {
                 throw new ArgumentException("Argument 'name' is empty");
             }
-            nm = name;
-            pw = password;
-            rl = role;
+            this.name = name;
+            this.password = password;
+            this.role = role;
         }
 
-        public string Name { get { return nm; } }
-        public Roles Role { get { return rl; } }
+        public string Name { get { return name; } }
+        public Roles Role { get { return role; } }
 
         /// <summary>
         /// Name comparison is ordinal and case-sensitive. An account with no password accepts any
@@ -40,11 +40,11 @@ namespace Valbetra.Uvc.Mobile.Policy
                 return false;
             }
 
-            if (string.IsNullOrEmpty(pw))
+            if (string.IsNullOrEmpty(this.password))
             {
                 return true;
             }
-            return pw == password;
+            return this.password == password;
         }
     }
 }

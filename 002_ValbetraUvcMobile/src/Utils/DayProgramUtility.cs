@@ -30,39 +30,39 @@ namespace Valbetra.Uvc.Mobile.Utils
         /// </summary>
         public static DayProgram Convert(ParameterRawData first, ParameterRawData second, ParameterRawData third)
         {
-            var hs = new DayProgram();
-            Fill(hs, first.Data.RawValue, TetraOfData.First);
-            Fill(hs, second.Data.RawValue, TetraOfData.Second);
-            Fill(hs, third.Data.RawValue, TetraOfData.Third);
-            return hs;
+            var program = new DayProgram();
+            Fill(program, first.Data.RawValue, TetraOfData.First);
+            Fill(program, second.Data.RawValue, TetraOfData.Second);
+            Fill(program, third.Data.RawValue, TetraOfData.Third);
+            return program;
         }
 
-        private static void Fill(DayProgram hs, uint data, TetraOfData position)
+        private static void Fill(DayProgram program, uint data, TetraOfData position)
         {
             // Each parameter holds eight hours, so Second starts at hour 8 and Third at hour 16.
-            var offsetposition = (int)position * 8;
+            var firstHour = (int)position * 8;
             for (int i = 0; i < 8; i++)
             {
                 // The earliest hour sits in the highest nibble: for i = 0 the shift is 28, for i =
                 // 7 it is 0. Data 0x12000000 gives hour 0 = 1, hour 1 = 2.
-                hs[(Hours)(byte)(i + offsetposition)] = (WeekProgramHourState)(byte)((data >> (28 - i * 4)) & 0xF);
+                program[(Hours)(byte)(i + firstHour)] = (WeekProgramHourState)(byte)((data >> (28 - i * 4)) & 0xF);
             }
         }
 
-        public static IEnumerable<ParameterRawData> Convert(DayProgram dp, DayOfWeek dow)
+        public static IEnumerable<ParameterRawData> Convert(DayProgram program, DayOfWeek day)
         {
             // Relies on the day program enumerating hours in ascending order; values above 15 lose
             // their upper bits when masked below.
-            var wordOfDay = dp.Select(h => (byte)h.Value).ToArray();
+            var hourStates = program.Select(h => (byte)h.Value).ToArray();
             var bytesOfDay = new List<int>();
             var dwordsOfDay = new List<int>();
             // Two hours per byte, even hour in the high nibble, matching the read order in Fill.
             // Assumes an even count, otherwise i + 1 runs past the end.
-            for (int i = 0; i < wordOfDay.Length; i += 2)
+            for (int i = 0; i < hourStates.Length; i += 2)
             {
-                int second = (wordOfDay[i] & 0xF) << 4;
-                int first = wordOfDay[i + 1] & 0xF;
-                bytesOfDay.Add(second | first);
+                int highNibble = (hourStates[i] & 0xF) << 4;
+                int lowNibble = hourStates[i + 1] & 0xF;
+                bytesOfDay.Add(highNibble | lowNibble);
             }
             // Four bytes per dword, first byte highest, so 24 hours yield exactly the three dwords
             // used below; fewer than 24 makes the indexing fail.
@@ -78,7 +78,7 @@ namespace Valbetra.Uvc.Mobile.Utils
             }
             // Throws KeyNotFoundException only if a DayOfWeek value is missing from the map; all
             // seven are present.
-            var prmNames = PrmMap[dow];
+            var prmNames = PrmMap[day];
             return new Valbetra.Uvc.Rtdb.Models.ParameterRawData[]
             {
                 new Valbetra.Uvc.Rtdb.Models.ParameterRawData(prmNames.First, RtdbDataConverter.ToRaw(dwordsOfDay[0])),
@@ -98,11 +98,11 @@ namespace Valbetra.Uvc.Mobile.Utils
             public readonly ParameterNames Second;
             public readonly ParameterNames Third;
 
-            public PrmNames(ParameterNames f, ParameterNames s, ParameterNames t)
+            public PrmNames(ParameterNames first, ParameterNames second, ParameterNames third)
             {
-                First = f;
-                Second = s;
-                Third = t;
+                First = first;
+                Second = second;
+                Third = third;
             }
         }
     }

@@ -24,25 +24,25 @@ namespace Valbetra.Uvc.Mobile.Utils
                 // makes Enum.Parse throw and aborts the whole parse.
                 var workingStates = working.Select(wf => (WeekProgramHourState)System.Enum.Parse(typeof(WeekProgramHourState), wf)).ToArray();
                 var dayoffStates = dayoff.Select(df => (WeekProgramHourState)System.Enum.Parse(typeof(WeekProgramHourState), df)).ToArray();
-                var sid = weekElement.Attributes("id").First().Value;
+                var idText = weekElement.Attributes("id").First().Value;
                 // The id attribute is 1-based in the XML but the enum is 0-based, so id "1" maps
                 // to value 0; the label keeps the 1-based text.
-                var id = int.Parse(sid) - 1;
-                var wpvm = new WeekProgramViewModel((WeekProgramNumbers)id, Resource.WeekprogrammPage_Programm + sid);
-                wpvm.Update(Convert(workingStates), Convert(dayoffStates));
-                res.Add(wpvm);
+                var id = int.Parse(idText) - 1;
+                var weekProgram = new WeekProgramViewModel((WeekProgramNumbers)id, Resource.WeekprogrammPage_Programm + idText);
+                weekProgram.Update(Convert(workingStates), Convert(dayoffStates));
+                res.Add(weekProgram);
             }
 
             return res.ToArray();
         }
 
-        private static DayProgram Convert(WeekProgramHourState[] wss)
+        private static DayProgram Convert(WeekProgramHourState[] states)
         {
             var res = new DayProgram();
             // Array index becomes the hour, so the first token is hour 0.
-            for (int i = 0; i < wss.Length; i++)
+            for (int i = 0; i < states.Length; i++)
             {
-                res.Add((Hours)(byte)i, wss[i]);
+                res.Add((Hours)(byte)i, states[i]);
             }
             return res;
         }

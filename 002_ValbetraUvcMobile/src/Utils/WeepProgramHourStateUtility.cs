@@ -24,9 +24,9 @@ namespace Valbetra.Uvc.Mobile.Utils
         /// <summary>
         /// Unknown values, including Incorrect, fall through to the "BUG" label.
         /// </summary>
-        public static string GetGuiName(this WeekProgramHourState wphs)
+        public static string GetGuiName(this WeekProgramHourState state)
         {
-            switch (wphs)
+            switch (state)
             {
                 case WeekProgramHourState.None: return NoneName;
                 case WeekProgramHourState.FanStep1: return Fs1Name;

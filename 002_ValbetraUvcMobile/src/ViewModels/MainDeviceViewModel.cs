@@ -1675,7 +1675,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 
 		public void SetDepending(DataManager dataManager)
 		{
-			AttachToHandlers(dataManager.T1, dataManager.T2, dataManager.T3, dataManager.T4, dataManager.T5, dataManager.IsHeatRecovery, dataManager.CO2Value, dataManager.RHValue, dataManager.RamIdxUnitMode, dataManager.FilterValue, dataManager.FilterRemainingTime, dataManager.FanSpeed, dataManager.Components, dataManager.ActiveComponets, dataManager.Hac1Components, dataManager.SystemID, dataManager.CurrentBLState, dataManager.MonitoringAlarms, dataManager.WeeklyServoIsBad, dataManager.Co2Voc, dataManager.PPM1Unit, dataManager.PPM2Unit, dataManager.PPM3Unit, dataManager.PPM1External, dataManager.PPM2External, dataManager.PPM3External, dataManager.FANStep0Setting, dataManager.BypassActualState);
+			AttachToHandlers(dataManager.T1, dataManager.T2, dataManager.T3, dataManager.T4, dataManager.T5, dataManager.IsHeatRecovery, dataManager.CO2Value, dataManager.RHValue, dataManager.RamIdxUnitMode, dataManager.FilterValue, dataManager.FilterRemainingTime, dataManager.FanSpeed, dataManager.Components, dataManager.ActiveComponents, dataManager.Hac1Components, dataManager.SystemID, dataManager.CurrentBLState, dataManager.MonitoringAlarms, dataManager.WeeklyServoIsBad, dataManager.Co2Voc, dataManager.PPM1Unit, dataManager.PPM2Unit, dataManager.PPM3Unit, dataManager.PPM1External, dataManager.PPM2External, dataManager.PPM3External, dataManager.FANStep0Setting, dataManager.BypassActualState);
 			lastActiveAlarm = dataManager.LastActiveAlarm;
 			lastActiveAlarm.Changed += LastAlarmChanged;
         }
