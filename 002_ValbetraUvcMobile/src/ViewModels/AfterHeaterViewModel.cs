@@ -324,7 +324,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
                 else
                 {
                     IsSupplyTemperature = true;
-                    SupplyTemperature = (int)supplyTemp.Value;
+                    SupplyTemperature = supplyTemp.Value;
                 }
             };
 
@@ -338,7 +338,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
                 else
                 {
                     IsExtractTemperature = true;
-                    ExtractTemperature = (int)extractTemp.Value;
+                    ExtractTemperature = extractTemp.Value;
                 }
             };
 
@@ -352,7 +352,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
                 else
                 {
                     IsRoomTemperature = true;
-                    RoomTemperature = (int)roomTemp.Value;
+                    RoomTemperature = roomTemp.Value;
                 }
             };
 
@@ -361,10 +361,10 @@ namespace Valbetra.Uvc.Mobile.ViewModels
                 IsAfterheatActive = dataManager.Hac1Components.CheckComponent(Components.AfterHeater);
             };
 
-            ParamsOnceRead(GetDependending());
+            ParamsOnceRead(GetDependencies());
         }
 
-        public IEnumerable<ParameterNames> GetDependending()
+        public IEnumerable<ParameterNames> GetDependencies()
         {
             return new[]
             {
@@ -384,22 +384,22 @@ namespace Valbetra.Uvc.Mobile.ViewModels
         /// </summary>
         public void SetAfterheater()
         {
-            int ts = 0;
+            int supplySetpoint = 0;
             if (LIsSupplyTemperature)
-                ts = LSupplyTemperature;
+                supplySetpoint = LSupplyTemperature;
 
-            int te = 0;
+            int extractSetpoint = 0;
             if (LIsExtractTemperature)
-                te = LExtractTemperature;
+                extractSetpoint = LExtractTemperature;
 
-            int tr = 0;
+            int roomSetpoint = 0;
             if (LIsRoomTemperature)
-                tr = LRoomTemperature;
+                roomSetpoint = LRoomTemperature;
 
             //при любом раскладе сохраняем - если выключено надо пискать в 0.
-            ParamsWrite(new ParameterRawData(ParameterNames.CTN0_OAT4_D500, RtdbDataConverter.ToRaw(ts)),
-                    new ParameterRawData(ParameterNames.CTN0_OAT3_D500, RtdbDataConverter.ToRaw(te)),
-                    new ParameterRawData(ParameterNames.CTN0_OAT2_D500, RtdbDataConverter.ToRaw(tr))
+            ParamsWrite(new ParameterRawData(ParameterNames.CTN0_OAT4_D500, RtdbDataConverter.ToRaw(supplySetpoint)),
+                    new ParameterRawData(ParameterNames.CTN0_OAT3_D500, RtdbDataConverter.ToRaw(extractSetpoint)),
+                    new ParameterRawData(ParameterNames.CTN0_OAT2_D500, RtdbDataConverter.ToRaw(roomSetpoint))
                 );
 
             Close(this);

@@ -1,5 +1,4 @@
 using Valbetra.Uvc.Mobile.Policy;
-using Valbetra.Uvc.Mobile.ViewModels;
 using System;
 
 namespace Valbetra.Uvc.Mobile.ViewModels

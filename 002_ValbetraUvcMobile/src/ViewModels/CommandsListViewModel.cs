@@ -57,14 +57,14 @@ namespace Valbetra.Uvc.Mobile.ViewModels
             }
             set { isVisibleSub = value;
                 RaisePropertyChanged(() => IsVisibleSub);
-                RaisePropertyChanged(() => RotateArray);
+                RaisePropertyChanged(() => RotateArrow);
             }
         }
         /// <summary>
         /// Arrow rotation for the expander: -90 while the sub list is shown, 90 otherwise; raised
         /// again whenever IsVisibleSub changes.
         /// </summary>
-        public int RotateArray { 
+        public int RotateArrow { 
             get {
                 return (IsVisibleSub) ? -90 : 90;
             }

@@ -11,8 +11,8 @@ namespace Valbetra.Uvc.Mobile.ViewModels
         /// Throws CultureNotFoundException for an unknown name, so pass a valid culture name such
         /// as "de-DE".
         /// </summary>
-        public CultureChangedMessage(string lngName)
-            : this(new CultureInfo(lngName))
+        public CultureChangedMessage(string cultureName)
+            : this(new CultureInfo(cultureName))
         {
         }
 

@@ -5,12 +5,10 @@ using Valbetra.Uvc.Mobile.Services;
 using Valbetra.Uvc.Rtdb;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.Platform;
-using Plugin.Connectivity;
 using Plugin.Settings.Abstractions;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.Diagnostics;
 using System.Linq;
 using System.Text;
 using System.Threading;
@@ -134,17 +132,17 @@ namespace Valbetra.Uvc.Mobile.ViewModels
             {
                 Dialogs.ShowLoading(Resources["UserDialog_Message1"]);
                 Address = device.Address;
-                ModbusEthernetTransportBase MET = new ModbusEthernetTransportBase(Address, 502);
+                ModbusEthernetTransportBase transport = new ModbusEthernetTransportBase(Address, 502);
                 try
                 {
-                    bool isConnect = await MET.CheckConnect(2000);
+                    bool isConnect = await transport.CheckConnect(2000);
                     Dialogs.HideLoading();
                     if (isConnect)
                     {
                         uint periphMaster = 0;
                         if (!device.OldCustommer)
                         {
-                            periphMaster = await GetUintFromBoardAsync(MET, ParameterNames.FKA_PERIPH_MASTER);
+                            periphMaster = await GetUintFromBoardAsync(transport, ParameterNames.FKA_PERIPH_MASTER);
                         }
                         if (periphMaster == 0) //старый клиент
                         {
@@ -186,7 +184,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
                 }
                 finally
                 {
-                    MET.Disconnect();
+                    transport.Disconnect();
                 }
             }
         }
@@ -254,11 +252,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
         {
             if (!IsRefreshing)
             {
-                var dic = new Dictionary<string, string>(Bundle.Data);
-
-                var bundle = new MvxBundle(dic);
-
-                ShowViewModel<SettingsNetViewModel>(bundle);
+                ShowViewModel<SettingsNetViewModel>(new MvxBundle(new Dictionary<string, string>(Bundle.Data)));
             }
         }
 
@@ -275,8 +269,8 @@ namespace Valbetra.Uvc.Mobile.ViewModels
             {
                 if (Devices != null && Devices.Count > 0)
                 {
-                    ModbusEthernetTransportBase MET = new ModbusEthernetTransportBase("127.0.0.1", 502);
-                    MET.MessageReceived += (sender, args) => Device.BeginInvokeOnMainThread(() =>
+                    ModbusEthernetTransportBase transport = new ModbusEthernetTransportBase("127.0.0.1", 502);
+                    transport.MessageReceived += (sender, args) => Device.BeginInvokeOnMainThread(() =>
                     {
                         for (int i = 0; i < Devices.Count; i++)
                         {
@@ -296,13 +290,13 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 
                     do
                     {
-                        await MET.UDP();
+                        await transport.UDP();
                         await Task.Delay(2000);
                     }
                     while (!cancellationToken.IsCancellationRequested);
 
-                    await MET.StopUdp();
-                    MET.Disconnect();
+                    await transport.StopUdp();
+                    transport.Disconnect();
                 }
             }, cancellationToken);
         }
@@ -316,9 +310,8 @@ namespace Valbetra.Uvc.Mobile.ViewModels
         {
             bool wifi = Plugin.Connectivity.CrossConnectivity.Current.ConnectionTypes.ToList().Contains(Plugin.Connectivity.Abstractions.ConnectionType.WiFi);
 
-            string ips = DependencyService.Get<IIPAddressManager>().GetIPAddress();
-            int index = ips.LastIndexOf(".");
-            string range = ips.Substring(0, index);
+            string phoneAddress = DependencyService.Get<IIPAddressManager>().GetIPAddress();
+            string range = phoneAddress.Substring(0, phoneAddress.LastIndexOf("."));
             // endrange is exclusive, so .255 is never probed.
             int startrange = 1, endrange = 255;
             if (_settings.GetValueOrDefault("IPRange", null as string) != null)
@@ -332,24 +325,24 @@ namespace Valbetra.Uvc.Mobile.ViewModels
             {
                 try
                 {
-                    ModbusEthernetTransportBase MET = new ModbusEthernetTransportBase("127.0.0.1", 502);
-                    MET.MessageReceived += (sender, args) =>
+                    ModbusEthernetTransportBase transport = new ModbusEthernetTransportBase("127.0.0.1", 502);
+                    transport.MessageReceived += (sender, args) =>
                     {
 
-                        string res = "";
+                        string deviceName = "";
                         bool old = false;
                         // Replies of 33 bytes or more are cut to their first 33 bytes to form the
                         // name.
                         if (args.ByteData.Length < 33)
                         {
-                            res = Encoding.UTF8.GetString(args.ByteData, 0, args.ByteData.Length);
+                            deviceName = Encoding.UTF8.GetString(args.ByteData, 0, args.ByteData.Length);
                             old = true;
                         }
-                        else res = Encoding.UTF8.GetString(args.ByteData, 0, 33);
-                        Device.BeginInvokeOnMainThread(() => Devices.Add(new UserDeviceListItemViewModel() { Address = args.RemoteAddress, Name = res, ImgName = "network_green.png", OldCustommer = old }));
+                        else deviceName = Encoding.UTF8.GetString(args.ByteData, 0, 33);
+                        Device.BeginInvokeOnMainThread(() => Devices.Add(new UserDeviceListItemViewModel() { Address = args.RemoteAddress, Name = deviceName, ImgName = "network_green.png", OldCustommer = old }));
                         string someethingEvents = String.Format("{0}:{1}", args.RemoteAddress, args.RemotePort);
                     };
-                    await MET.UDP();
+                    await transport.UDP();
                     // Eleven steps of 100 ms move progress from 0 to 1.0 while replies arrive.
                     for (int i = 0; i < 11; i++)
                     {
@@ -359,8 +352,8 @@ namespace Valbetra.Uvc.Mobile.ViewModels
                         await Task.Delay(100);
                     }
                     ScanProgress = 0;
-                    await MET.StopUdp();
-                    MET.Disconnect();
+                    await transport.StopUdp();
+                    transport.Disconnect();
                 }
                 catch (Exception ex)
                 {
@@ -377,28 +370,28 @@ namespace Valbetra.Uvc.Mobile.ViewModels
                 {
                     string hostname = String.Format("{0}.{1}", range, i);
                     Mvx.Trace("Adress  " + hostname);
-                    ModbusEthernetTransportBase MET = new ModbusEthernetTransportBase(hostname, 502);
+                    ModbusEthernetTransportBase transport = new ModbusEthernetTransportBase(hostname, 502);
                     // 200 ms per host keeps a full sweep of 254 silent addresses to about 51
                     // seconds.
-                    if (await MET.CheckConnect(200))
+                    if (await transport.CheckConnect(200))
                     {
                         try
                         {
                             // Eight words of the flash chip ID are read and joined into the device
                             // name.
-                            uint FKA_FLASH_CHIP_ID1 = await GetUintFromBoardAsync(MET, ParameterNames.FKA_FLASH_CHIP_ID1, 2000);
-                            uint FKA_FLASH_CHIP_ID2 = await GetUintFromBoardAsync(MET, ParameterNames.FKA_FLASH_CHIP_ID2, 2000);
-                            uint FKA_FLASH_CHIP_ID3 = await GetUintFromBoardAsync(MET, ParameterNames.FKA_FLASH_CHIP_ID3, 2000);
-                            uint FKA_FLASH_CHIP_ID4 = await GetUintFromBoardAsync(MET, ParameterNames.FKA_FLASH_CHIP_ID4, 2000);
-                            uint FKA_FLASH_CHIP_ID5 = await GetUintFromBoardAsync(MET, ParameterNames.FKA_FLASH_CHIP_ID5, 2000);
-                            uint FKA_FLASH_CHIP_ID6 = await GetUintFromBoardAsync(MET, ParameterNames.FKA_FLASH_CHIP_ID6, 2000);
-                            uint FKA_FLASH_CHIP_ID7 = await GetUintFromBoardAsync(MET, ParameterNames.FKA_FLASH_CHIP_ID7, 2000);
-                            uint FKA_FLASH_CHIP_ID8 = await GetUintFromBoardAsync(MET, ParameterNames.FKA_FLASH_CHIP_ID8, 2000);
-                            string someText = RtdbDataConverter.GetString(FKA_FLASH_CHIP_ID1, FKA_FLASH_CHIP_ID2, FKA_FLASH_CHIP_ID3, FKA_FLASH_CHIP_ID4, FKA_FLASH_CHIP_ID5, FKA_FLASH_CHIP_ID6, FKA_FLASH_CHIP_ID7, FKA_FLASH_CHIP_ID8);
-                            uint fka_periph_master = await GetUintFromBoardAsync(MET, ParameterNames.FKA_PERIPH_MASTER, 2000);
+                            uint FKA_FLASH_CHIP_ID1 = await GetUintFromBoardAsync(transport, ParameterNames.FKA_FLASH_CHIP_ID1);
+                            uint FKA_FLASH_CHIP_ID2 = await GetUintFromBoardAsync(transport, ParameterNames.FKA_FLASH_CHIP_ID2);
+                            uint FKA_FLASH_CHIP_ID3 = await GetUintFromBoardAsync(transport, ParameterNames.FKA_FLASH_CHIP_ID3);
+                            uint FKA_FLASH_CHIP_ID4 = await GetUintFromBoardAsync(transport, ParameterNames.FKA_FLASH_CHIP_ID4);
+                            uint FKA_FLASH_CHIP_ID5 = await GetUintFromBoardAsync(transport, ParameterNames.FKA_FLASH_CHIP_ID5);
+                            uint FKA_FLASH_CHIP_ID6 = await GetUintFromBoardAsync(transport, ParameterNames.FKA_FLASH_CHIP_ID6);
+                            uint FKA_FLASH_CHIP_ID7 = await GetUintFromBoardAsync(transport, ParameterNames.FKA_FLASH_CHIP_ID7);
+                            uint FKA_FLASH_CHIP_ID8 = await GetUintFromBoardAsync(transport, ParameterNames.FKA_FLASH_CHIP_ID8);
+                            string deviceName = RtdbDataConverter.GetString(FKA_FLASH_CHIP_ID1, FKA_FLASH_CHIP_ID2, FKA_FLASH_CHIP_ID3, FKA_FLASH_CHIP_ID4, FKA_FLASH_CHIP_ID5, FKA_FLASH_CHIP_ID6, FKA_FLASH_CHIP_ID7, FKA_FLASH_CHIP_ID8);
+                            uint fka_periph_master = await GetUintFromBoardAsync(transport, ParameterNames.FKA_PERIPH_MASTER);
 
                             // A FKA_PERIPH_MASTER value of 527 or less marks the device as old.
-                            bool old = fka_periph_master <= 527 ? true : false;
+                            bool old = fka_periph_master <= 527;
                             bool newdevice = true;
                             // A host already found by broadcast keeps its entry and name; only its
                             // old flag is updated.
@@ -414,10 +407,10 @@ namespace Valbetra.Uvc.Mobile.ViewModels
                                 }
                             if (newdevice)
                             {
-                                var item = new UserDeviceListItemViewModel() { Address = hostname, Name = someText, ImgName = "network_green.png", OldCustommer = old };
+                                var item = new UserDeviceListItemViewModel() { Address = hostname, Name = deviceName, ImgName = "network_green.png", OldCustommer = old };
                                 Device.BeginInvokeOnMainThread(() => Devices.Add(item));
                             }
-                            someText = null;
+                            deviceName = null;
                         }
                         catch (Exception ex)          
                         {
@@ -426,7 +419,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
                         }
                         finally
                         {
-                            MET.Disconnect();
+                            transport.Disconnect();
                         }
                     }
                     else
@@ -449,7 +442,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
                         break;
                     }
                     hostname = null;
-                    MET = null;
+                    transport = null;
                 }
                 
             });

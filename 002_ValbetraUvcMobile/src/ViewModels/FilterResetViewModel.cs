@@ -21,9 +21,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
         /// </summary>
         public void ResetFilter()
         {
-            ParameterRawData data = new ParameterRawData(ParameterNames.CTN0_NM20_D500, RtdbDataConverter.ToRaw(1));
-             
-            ParamsWrite(data);
+            ParamsWrite(new ParameterRawData(ParameterNames.CTN0_NM20_D500, RtdbDataConverter.ToRaw(1)));
 
             Close(this);
         }

@@ -23,13 +23,13 @@ namespace Valbetra.Uvc.Mobile.ViewModels{
 		{
             // Each group's LongName and ShortName share one resource, so the header and any index
             // label show the same text.
-            var grouped1= new GroupedHelpModel()
+            var modeGroup= new GroupedHelpModel()
             {
                 LongName = Resources["HelpPage_Mode"],
                 ShortName = Resources["HelpPage_Mode"]
 
             };
-            grouped1.Add(new HelpModel()
+            modeGroup.Add(new HelpModel()
                 {
                     Image = "manual_icon.png",
                     Header = this.Resources["HelpPage_Mode_Manual"],
@@ -37,7 +37,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels{
                     Comment = "",
                     IsComment = false
             });
-            grouped1.Add(new HelpModel()
+            modeGroup.Add(new HelpModel()
                 {
                     Image = "fan_help.png",
                     Header = this.Resources["HelpPage_Manual_AirFlow"],
@@ -45,7 +45,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels{
                     Comment = "",
                     IsComment = false
             });
-            grouped1.Add(new HelpModel()
+            modeGroup.Add(new HelpModel()
                 {
                     Image = "calendar_icon.png",
                     Header = this.Resources["HelpPage_Mode_Calendar"],
@@ -53,7 +53,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels{
                     Comment = Resources["HelpPage_Mode_Calendar_com"],
                     IsComment = true
             });
-            grouped1.Add(new HelpModel()
+            modeGroup.Add(new HelpModel()
                 {
                     Image = "auto_icon.png",
                     Header = Resources["HelpPage_Mode_Auto"],
@@ -63,12 +63,12 @@ namespace Valbetra.Uvc.Mobile.ViewModels{
                     IsComment = true
             });
 
-            var grouped2 = new GroupedHelpModel()
+            var otherModeGroup = new GroupedHelpModel()
             {
                 LongName = Resources["HelpPage_Other_Mode"],
                 ShortName = Resources["HelpPage_Other_Mode"]
             };
-            grouped2.Add(new HelpModel()
+            otherModeGroup.Add(new HelpModel()
                 {
                     Image = "bag_icon.png",
                     Header = Resources["HelpPage_OMode_away"],
@@ -77,7 +77,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels{
                     IsComment = false
 
             });
-            grouped2.Add(new HelpModel()
+            otherModeGroup.Add(new HelpModel()
                 {
                 Image = "bed_icon.png",
                 Header = Resources["HelpPage_OMode_Night"],
@@ -86,7 +86,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels{
                 IsComment = true
 
             });
-            grouped2.Add(new HelpModel()
+            otherModeGroup.Add(new HelpModel()
                 {
                 Image = "fire_icon.png",
                 Header = Resources["HelpPage_OMode_Fire"],
@@ -96,12 +96,12 @@ namespace Valbetra.Uvc.Mobile.ViewModels{
                 IsComment = true
 
             });
-            var grouped3 = new GroupedHelpModel()
+            var fanStepGroup = new GroupedHelpModel()
             {
                 LongName = Resources["HelpPage_FanSteps"],
                 ShortName = Resources["HelpPage_FanSteps"]
             };
-            grouped3.Add(new HelpModel()
+            fanStepGroup.Add(new HelpModel()
                 {
                 Image = "fan_icon.png",
                 Header = "",
@@ -112,12 +112,12 @@ namespace Valbetra.Uvc.Mobile.ViewModels{
 
             });
 
-            var grouped4= new GroupedHelpModel()
+            var bypassGroup= new GroupedHelpModel()
             {
                 LongName = Resources["HelpPage_Bypass"],
                 ShortName = Resources["HelpPage_Bypass"]
             };
-            grouped4.Add(new HelpModel()
+            bypassGroup.Add(new HelpModel()
                 {
                 Image = "auto_icon.png",
                 Header = Resources["HelpPage_Bypass_Auto"],
@@ -127,7 +127,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels{
 
 
             });
-            grouped4.Add(new HelpModel()
+            bypassGroup.Add(new HelpModel()
                 {
                 Image = "manual_icon.png",
                 Header = Resources["HelpPage_Bypass_Manual"],
@@ -136,7 +136,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels{
                 IsComment = true
 
             });
-            grouped4.Add(new HelpModel()
+            bypassGroup.Add(new HelpModel()
                 {
                 Image = "sun_icon.png",
                 Header = Resources["HelpPage_Bypass_Summer"],
@@ -146,12 +146,12 @@ namespace Valbetra.Uvc.Mobile.ViewModels{
                 IsComment = true
             });
 
-            var grouped5= new GroupedHelpModel()
+            var filterGroup= new GroupedHelpModel()
             {
                 LongName = Resources["HelpPage_Filter"],
                 ShortName = Resources["HelpPage_Filter"]
             };
-            grouped5.Add(new HelpModel()
+            filterGroup.Add(new HelpModel()
                 {
                 Image = "filter_0_help.png",
                 Header = "",
@@ -161,7 +161,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels{
                 Tint = false
 
             });
-            grouped5.Add(new HelpModel()
+            filterGroup.Add(new HelpModel()
                 {
                 Image = "filter_1_help.png",
                 Header = "",
@@ -171,7 +171,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels{
                 Tint = false
 
             });
-            grouped5.Add(new HelpModel()
+            filterGroup.Add(new HelpModel()
                 {
                 Image = "filter_2_help.png",
                 Header = "",
@@ -181,7 +181,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels{
                 Tint = false
 
             });
-            grouped5.Add(new HelpModel()
+            filterGroup.Add(new HelpModel()
                 {
                 Image = "filter_3_help.png",
                 Header = "",
@@ -193,12 +193,12 @@ namespace Valbetra.Uvc.Mobile.ViewModels{
 
             });
 
-            var grouped6 = new GroupedHelpModel()
+            var humidityGroup = new GroupedHelpModel()
             {
                 LongName = Resources["HelpPage_Humidity_level"],
                 ShortName = Resources["HelpPage_Humidity_level"]
             };
-            grouped6.Add(new HelpModel()
+            humidityGroup.Add(new HelpModel()
                 {
                 Image = "RH_0.png",
                 Header = "",
@@ -208,7 +208,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels{
                 Tint=false
 
             });
-            grouped6.Add(new HelpModel()
+            humidityGroup.Add(new HelpModel()
                 {
                 Image = "RH_1.png",
                 Header = "",
@@ -218,7 +218,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels{
                 Tint=false
 
             });
-            grouped6.Add(new HelpModel()
+            humidityGroup.Add(new HelpModel()
                 {
                 Image = "RH_2.png",
                 Header = "",
@@ -228,7 +228,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels{
                 Tint=false
 
             });
-            grouped6.Add(new HelpModel()
+            humidityGroup.Add(new HelpModel()
                 {
                 Image = "RH_3.png",
                 Header = "",
@@ -240,12 +240,12 @@ namespace Valbetra.Uvc.Mobile.ViewModels{
 
             });
 
-            var grouped7 = new GroupedHelpModel()
+            var co2Group = new GroupedHelpModel()
             {
                 LongName = Resources["HelpPage_CO_level"],
                 ShortName = Resources["HelpPage_CO_level"]
             };
-            grouped7.Add(new HelpModel()
+            co2Group.Add(new HelpModel()
                 {
                 Image = "CO2_0.png",
                 Header = "",
@@ -255,7 +255,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels{
                 Tint=false
 
             });
-            grouped7.Add(new HelpModel()
+            co2Group.Add(new HelpModel()
                 {
                 Image = "CO2_1.png",
                 Header = "",
@@ -265,7 +265,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels{
                 Tint=false
 
             });
-            grouped7.Add(new HelpModel()
+            co2Group.Add(new HelpModel()
                 {
                 Image = "CO2_2.png",
                 Header = "",
@@ -275,7 +275,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels{
                 Tint=false
 
             });
-            grouped7.Add(new HelpModel()
+            co2Group.Add(new HelpModel()
                 {
                 Image = "CO2_3.png",
                 Header = "",
@@ -288,13 +288,13 @@ namespace Valbetra.Uvc.Mobile.ViewModels{
 
 			// Group order here fixes the indexes used in SetDepending; the bypass group must
 			// remain at index 3.
-			Grouped.Add (grouped1);
-			Grouped.Add (grouped2);
-			Grouped.Add (grouped3);
-			Grouped.Add (grouped4);
-			Grouped.Add (grouped5);
-			Grouped.Add (grouped6);
-			Grouped.Add (grouped7);
+			Grouped.Add (modeGroup);
+			Grouped.Add (otherModeGroup);
+			Grouped.Add (fanStepGroup);
+			Grouped.Add (bypassGroup);
+			Grouped.Add (filterGroup);
+			Grouped.Add (humidityGroup);
+			Grouped.Add (co2Group);
 
             RaisePropertyChanged (() => Grouped);
             SetDepending(dataManager);

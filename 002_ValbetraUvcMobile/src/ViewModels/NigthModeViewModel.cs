@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Valbetra.Uvc.Mobile.Model;
-using Valbetra.Uvc.Mobile.Utils;
 using Valbetra.Uvc.Rtdb;
 using Valbetra.Uvc.Rtdb.Models;
 using MvvmCross.Core.ViewModels;
-using Plugin.Multilingual;
 using Acr.UserDialogs;
 
 namespace Valbetra.Uvc.Mobile.ViewModels
@@ -114,12 +112,12 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 				(int)dataManager.RomIdxNightModeEndHour.Value, (int)dataManager.RomIdxNightModeEndMin.Value, 0));
 
 			// Subscriptions come before the read so the values it returns reach the handlers.
-			ParamsOnceRead(GetDependending());
+			ParamsOnceRead(GetDependencies());
 		}
 		private void TimePickerShow()
 		{
-			Xamarin.Forms.TimePicker tp = new Xamarin.Forms.TimePicker { Time = new TimeSpan(23,00,0) };
-			tp.Focus();
+			Xamarin.Forms.TimePicker picker = new Xamarin.Forms.TimePicker { Time = new TimeSpan(23,00,0) };
+			picker.Focus();
 		}
 		public void SetStartTime()
 		{
@@ -151,7 +149,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 				);
 			Close(this);
 		}
-		public IEnumerable<ParameterNames> GetDependending()
+		public IEnumerable<ParameterNames> GetDependencies()
 		{
 			return new[] { ParameterNames.EeIdxNightModeStartHour, ParameterNames.EeIdxNightModeStartMin, ParameterNames.EeIdxNightModeEndHour, ParameterNames.EeIdxNightModeEndMin };
 		}

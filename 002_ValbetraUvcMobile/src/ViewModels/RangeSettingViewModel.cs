@@ -1,5 +1,4 @@
 using Acr.UserDialogs;
-using Valbetra.Uvc.Mobile.Model;
 using MvvmCross.Core.ViewModels;
 
 namespace Valbetra.Uvc.Mobile.ViewModels

@@ -3,7 +3,6 @@ using Valbetra.Uvc.Mobile.Model;
 using Valbetra.Uvc.Rtdb;
 using Valbetra.Uvc.Rtdb.Models;
 using MvvmCross.Core.ViewModels;
-using Plugin.Multilingual;
 using Acr.UserDialogs;
 
 namespace Valbetra.Uvc.Mobile.ViewModels
@@ -59,10 +58,10 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 		{
 			// The device value replaces the local count once the read completes.
 			dataManager.FilterDefaultTime.Changed += (() => CountDays = (int)dataManager.FilterDefaultTime.Value);
-			ParamsOnceRead(GetDependending());
+			ParamsOnceRead(GetDependencies());
 		}
 
-		public IEnumerable<ParameterNames> GetDependending()
+		public IEnumerable<ParameterNames> GetDependencies()
 		{
 			return new[]
 			{

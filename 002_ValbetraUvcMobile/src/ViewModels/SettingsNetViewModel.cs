@@ -1,6 +1,5 @@
 namespace Valbetra.Uvc.Mobile.ViewModels
 {
-    using System;
     using Acr.UserDialogs;
     using Helpers;
     using MvvmCross.Core.ViewModels;
@@ -35,10 +34,10 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 
             // The stored range must hold at least three dot-separated integers, for example
             // "192.168.1"; fewer parts or non-numeric text makes the constructor throw.
-            string[] ip = valbetraSettings.GetIPRange().Split('.');
-            IP1 = int.Parse(ip[0]);
-            IP2 = int.Parse(ip[1]);
-            IP3 = int.Parse(ip[2]);
+            string[] octets = valbetraSettings.GetIPRange().Split('.');
+            IP1 = int.Parse(octets[0]);
+            IP2 = int.Parse(octets[1]);
+            IP3 = int.Parse(octets[2]);
             IP4_S = valbetraSettings.GetIPRangeStart();
             IP4_E = valbetraSettings.GetIPRangeEnd();
         }
@@ -106,8 +105,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
         /// </summary>
         private void CommandSave()
         {
-            var res = IP1.ToString() + "." + IP2.ToString() + "." + IP3.ToString();
-            valbetraSettings.SetIPRange(res);
+            valbetraSettings.SetIPRange(IP1.ToString() + "." + IP2.ToString() + "." + IP3.ToString());
             valbetraSettings.SetIPRangeStart(IP4_S);
             valbetraSettings.SetIPRangeEnd(IP4_E);
 

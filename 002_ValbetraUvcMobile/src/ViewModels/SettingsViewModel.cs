@@ -34,7 +34,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 
         public MvxCommand ShowNigthMode
         {
-            get { return new MvxCommand(NigthModeShow); }
+            get { return new MvxCommand(NightModeShow); }
         }
 
         public MvxCommand ShowAfterHeater
@@ -56,8 +56,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
             LoadWeek = true;
             // Each sub-page gets its own copy of this page's bundle data, so changes there do not
             // affect this bundle.
-            var bundle = new MvxBundle(new Dictionary<string, string>(Bundle.Data));
-            ShowViewModel<WeekProgrammViewModel>(bundle);
+            ShowViewModel<WeekProgrammViewModel>(new MvxBundle(new Dictionary<string, string>(Bundle.Data)));
             // LoadWeek is reset straight after navigation is requested, not when the page has
             // finished loading.
             LoadWeek = false;
@@ -65,36 +64,31 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 
         private void FilterResetShow()
         {
-            var bundle = new MvxBundle(new Dictionary<string, string>(Bundle.Data));
-            ShowViewModel<FilterResetViewModel>(bundle);
+            ShowViewModel<FilterResetViewModel>(new MvxBundle(new Dictionary<string, string>(Bundle.Data)));
             
         }
  
         private void SetFilterPeriodShow()
         {
-            var bundle = new MvxBundle(new Dictionary<string, string>(Bundle.Data));
-            ShowViewModel<SetFilterPeriodViewModel>(bundle);
+            ShowViewModel<SetFilterPeriodViewModel>(new MvxBundle(new Dictionary<string, string>(Bundle.Data)));
              
         }
 
-        private void NigthModeShow()
+        private void NightModeShow()
         {
-            var bundle = new MvxBundle(new Dictionary<string, string>(Bundle.Data));
-            ShowViewModel<NigthModeViewModel>(bundle);
+            ShowViewModel<NigthModeViewModel>(new MvxBundle(new Dictionary<string, string>(Bundle.Data)));
             
         }
 
         private void AfterHeaterShow()
         {
-            var bundle = new MvxBundle(new Dictionary<string, string>(Bundle.Data));
-            ShowViewModel<AfterHeaterViewModel>(bundle);
+            ShowViewModel<AfterHeaterViewModel>(new MvxBundle(new Dictionary<string, string>(Bundle.Data)));
             
         }
 
         private void SynchronizeTimeShow()
         {
-            var bundle = new MvxBundle(new Dictionary<string, string>(Bundle.Data));
-            ShowViewModel<SynchronizeTimeViewModel>(bundle);
+            ShowViewModel<SynchronizeTimeViewModel>(new MvxBundle(new Dictionary<string, string>(Bundle.Data)));
             
         }
 
@@ -202,10 +196,10 @@ namespace Valbetra.Uvc.Mobile.ViewModels
             {
                 // Servoflow takes one row in the layout; when it is present the night mode,
                 // after-heater and time rows each move up by one.
-                bool temp = dataManager.Components.CheckComponent(BoardComponents.Servoflow);
-                if (temp != IsServoflowComponentEnabled)
+                bool hasServoflow = dataManager.Components.CheckComponent(BoardComponents.Servoflow);
+                if (hasServoflow != IsServoflowComponentEnabled)
                 {
-                    IsServoflowComponentEnabled = temp;
+                    IsServoflowComponentEnabled = hasServoflow;
 
                     RaisePropertyChanged(() => NMRow);
                     RaisePropertyChanged(() => AHRow);
@@ -245,7 +239,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 
             // The handlers are attached before the one-time read, so the values that read returns
             // are caught by them.
-            ParamsOnceRead(GetDependending());
+            ParamsOnceRead(GetDependencies());
         }
 
         /// <summary>
@@ -287,7 +281,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
         /// <summary>
         /// Parameters read once when this page opens.
         /// </summary>
-        public IEnumerable<ParameterNames> GetDependending()
+        public IEnumerable<ParameterNames> GetDependencies()
         {
             return new[]
             {

@@ -1,5 +1,4 @@
 using System;
-using Valbetra.Uvc.Mobile.Model;
 using Valbetra.Uvc.Rtdb;
 using Valbetra.Uvc.Rtdb.Models;
 using Xamarin.Forms;
@@ -70,12 +69,11 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 		{
 			// Local wall-clock time is what gets converted, so the unit receives the phone's local
 			// time.
-			uint curTime = (uint)DateTimeConverter.ConvertToUnixTimestamp(TimeZoneInfo.ConvertTime(DateTime.Now, TimeZoneInfo.Local));
-			var item = new ParameterRawData(
+			uint curTime = (uint)DateTimeConverter.ConvertToUnixTimestamp(DateTime.Now);
+			ParamsWrite(new ParameterRawData(
 				ParameterNames.RERamOsTimeUtcHi,
 				RtdbDataConverter.ToRaw(curTime)
-				);
-			ParamsWrite(item);
+				));
 			Close(this);
 		
 		}

@@ -37,18 +37,18 @@ namespace Valbetra.Uvc.Mobile.ViewModels
         /// Workday and Dayoff are null until Update is called, so DayPrograms is empty before the
         /// first update.
         /// </summary>
-        public void Update(DayProgram workdayProgramm, DayProgram dayoffProgramm)
+        public void Update(DayProgram workdayProgram, DayProgram dayoffProgram)
         {
-            workday = new DayProgramViewModel(DayProgramKind.WorkDay, workdayProgramm);
-            dayoff = new DayProgramViewModel(DayProgramKind.WeekandDay, dayoffProgramm);
+            workday = new DayProgramViewModel(DayProgramKind.WorkDay, workdayProgram);
+            dayoff = new DayProgramViewModel(DayProgramKind.WeekandDay, dayoffProgram);
             // The collection is rebuilt before the property notifications, so bindings to Workday
             // or Dayoff see a list that already holds the new objects.
-            RefrashProgs();
+            RefreshProgs();
             RaisePropertyChanged(() => Workday);
             RaisePropertyChanged(() => Dayoff);
         }
 
-        private void RefrashProgs()
+        private void RefreshProgs()
         {
             // Clearing and re-adding keeps the same collection instance, so bound lists get
             // collection-change events instead of a new source.

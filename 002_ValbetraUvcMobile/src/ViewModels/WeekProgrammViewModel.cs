@@ -6,7 +6,6 @@ using Valbetra.Uvc.Mobile.Utils;
 using Valbetra.Uvc.Rtdb;
 using Valbetra.Uvc.Rtdb.Models;
 using Valbetra.Uvc.Core;
-using MvvmCross.Core.ViewModels;
 using Plugin.Multilingual;
 using System.Collections.ObjectModel;
 using Acr.UserDialogs;
@@ -43,7 +42,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
             days.Add(DayOfWeek.Saturday, new DayProgramViewModel(DayProgramKind.Saturday, DayProgram.CreateEmpty()));
             days.Add(DayOfWeek.Sunday, new DayProgramViewModel(DayProgramKind.Sunday, DayProgram.CreateEmpty()));
 			daysprog = new ObservableCollection<DayProgramViewModel>();
-			RefrashDayProgs();
+			RefreshDayProgs();
 		}
 		public DaysProgramViewModelCollection Days
 		{
@@ -53,7 +52,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 		{
             foreach (DayOfWeek d in Enum.GetValues(typeof(DayOfWeek)))
 				UpdatePrivate(d, programms[d]);
-			RefrashDayProgs();
+			RefreshDayProgs();
 			RaisePropertyChanged("Days");
 		}
 		private void UpdatePrivate(DayOfWeek dof, DayProgram dp)
@@ -65,14 +64,14 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 		public void Update(DayOfWeek dof, DayProgram dp)
 		{
 			UpdatePrivate(dof,dp);
-			RefrashDayProgs();
+			RefreshDayProgs();
 			RaisePropertyChanged("Days");
 		}
 		/// <summary>
 		/// The collection is refilled in place so bindings to DayPrograms keep the same instance.
 		/// The order follows the dictionary, not the week.
 		/// </summary>
-		private void RefrashDayProgs()
+		private void RefreshDayProgs()
 		{
 			daysprog.Clear();
             foreach (KeyValuePair<DayOfWeek, DayProgramViewModel> d in Days)
@@ -190,10 +189,10 @@ namespace Valbetra.Uvc.Mobile.ViewModels
                     RaisePropertyChanged("SelectedProgramm");
                     RaisePropertyChanged("DayProgList");
                 };
-            ParamsOnceRead(GetDependending());
+            ParamsOnceRead(GetDependencies());
         }
 
-        public IEnumerable<ParameterNames> GetDependending()
+        public IEnumerable<ParameterNames> GetDependencies()
         {
             return new[]
 			{
@@ -222,11 +221,11 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 		public LocalizedResources Resources { get; private set; }
 		public DayProgramViewModel(DayProgramKind dpk, DayProgram day)
 		{
-			var tmpLang = ValbetraMvxFormsApp.CurrentLanguage;
-			var invariant = CrossMultilingual.Current.CurrentCultureInfo.TwoLetterISOLanguageName;
+			var language = ValbetraMvxFormsApp.CurrentLanguage;
+			var phoneLanguage = CrossMultilingual.Current.CurrentCultureInfo.TwoLetterISOLanguageName;
 			// The phone language replaces the app language only when it is one of these supported
 			// languages.
-			switch (invariant)
+			switch (phoneLanguage)
 			{
 			//если они подходят - делаем их дефолтными
 			case "en":
@@ -235,10 +234,10 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 			case "fr":
 			case "it":
 			case "nl":
-				tmpLang = invariant;
+				language = phoneLanguage;
 				break;
 			}
-			Resources = new LocalizedResources(typeof(Resource), new System.Globalization.CultureInfo(tmpLang));
+			Resources = new LocalizedResources(typeof(Resource), new System.Globalization.CultureInfo(language));
 
 			kind = dpk;
 			hoursVm = new ObservableCollection<ProgramHourViewModel>();
@@ -318,10 +317,10 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 		private bool isCurrent;
 
 		private readonly Hours hourKind;
-		public ProgramHourViewModel(Hours hVal, WeekProgramHourState hsVal, IUserDialogs userDialogs) : base(userDialogs)
+		public ProgramHourViewModel(Hours hourOfDay, WeekProgramHourState state, IUserDialogs userDialogs) : base(userDialogs)
 		{
-			hourKind = hVal;
-			var hourNumeric = (int)hVal;
+			hourKind = hourOfDay;
+			var hourNumeric = (int)hourOfDay;
 			// Hour 7 gives "07-08", and hour 23 gives "23-24".
 			hour = string.Format("{0:D2}-{1:D2}", hourNumeric, hourNumeric + 1);
 			isCurrent = false;
@@ -336,7 +335,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 			demand = WeepProgramHourStateUtility.GetGuiName(WeekProgramHourState.None);
 			isIncorrect = false;
 			
-			switch (hsVal)
+			switch (state)
 			{
 			// Fan steps add up: step N also sets every lower step, so a row can light N bars.
 			case WeekProgramHourState.FanStep1:

@@ -1,5 +1,4 @@
 using Valbetra.Uvc.Mobile.Model;
-using MvvmCross.Core.ViewModels;
 using Acr.UserDialogs;
 
 namespace Valbetra.Uvc.Mobile.ViewModels.Main
@@ -9,19 +8,15 @@ namespace Valbetra.Uvc.Mobile.ViewModels.Main
 	/// </summary>
 	public class BoardComponentViewModel : BaseViewModel, IComponentViewModel
 	{
-		private readonly BoardComponents bc;
+		private readonly BoardComponents boardComponent;
 		private readonly string name;
 		private bool isSelected;
-		/// <summary>
-		/// The field name begins with a Cyrillic letter, so the Latin spelling does not refer to
-		/// it.
-		/// </summary>
-		private bool сomponentVisibility;
+		private bool componentVisibility;
 
-		public BoardComponentViewModel(BoardComponents bc, IUserDialogs userDialogs) : base(userDialogs)
+		public BoardComponentViewModel(BoardComponents boardComponent, IUserDialogs userDialogs) : base(userDialogs)
 		{
-			this.bc = bc;
-			this.name = GetNameByValue(bc);
+			this.boardComponent = boardComponent;
+			this.name = GetNameByValue(boardComponent);
 			IsEditable = true;
 		}
 
@@ -30,7 +25,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels.Main
 			get { return isSelected; }
 			set
 			{
-				if (bc == BoardComponents.IntPreheater)
+				if (boardComponent == BoardComponents.IntPreheater)
 				{
 					isSelected = value;
 				}
@@ -53,25 +48,25 @@ namespace Valbetra.Uvc.Mobile.ViewModels.Main
 
 		public bool ComponentVisibility
 		{
-			get { return сomponentVisibility; }
+			get { return componentVisibility; }
 			set
 			{
-				сomponentVisibility = value;
+				componentVisibility = value;
 				RaisePropertyChanged("ComponentVisibility");
 			}
 		}
 
 		public BoardComponents BoardComponent
 		{
-			get { return bc; }
+			get { return boardComponent; }
 		}
 
 		/// <summary>
 		/// Components not listed here show as "Unknown".
 		/// </summary>
-		private static string GetNameByValue(BoardComponents bc)
+		private static string GetNameByValue(BoardComponents component)
 		{
-			switch (bc)
+			switch (component)
 			{
 			case BoardComponents.Fp1:
 				return "Folientastatur";
