@@ -10,10 +10,6 @@ using Valbetra.Uvc.Rtdb.Models;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.Platform;
 using Xamarin.Forms;
-using Valbetra.Uvc;
-using System.Diagnostics;
-using Xamarin.Forms.PlatformConfiguration;
-using Xamarin.Forms.PlatformConfiguration.AndroidSpecific;
 using Acr.UserDialogs;
 using Color = Xamarin.Forms.Color;
 
@@ -28,7 +24,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 	{
 		private bool isLand;
 		readonly Acr.UserDialogs.IUserDialogs _userDialogs;
-		private bool isBpEdabled;
+		private bool isBypassEnabled;
 		private const string DegreeFormat = "0°";
 
 		public bool IsLand
@@ -276,7 +272,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
                 }
             }
 
-            var f = new List<ParameterNames>
+            var subscribedParameters = new List<ParameterNames>
             {
                 ParameterNames.T1,
                 ParameterNames.T2,
@@ -327,31 +323,31 @@ namespace Valbetra.Uvc.Mobile.ViewModels
             };
             InitDataManager();
             SetDepending(dataManager);
-            ParamsRead(new SubscribParameters(f));
+            ParamsRead(new SubscribParameters(subscribedParameters));
             Run();
 
-            TakeMode += ms =>
+            TakeMode += state =>
             {
                 if (dataManager.CurrentBLState.Value == BoardBusinessLogicStates.Installer)
                 {
-                    ParamsWrite(new[] { new ParameterRawData(ParameterNames.SetBusinessLogicState, RtdbDataConverter.ToRaw(10u)) });
+                    ParamsWrite(new[] { new ParameterRawData(ParameterNames.SetBusinessLogicState, RtdbDataConverter.ToRaw((uint)BoardBusinessLogicStates.Installer)) });
                     Task.Delay(1500).Wait();
                 }
                 else if (dataManager.CurrentBLState.Value == BoardBusinessLogicStates.Fireplace)
                 {
-                    ParamsWrite(new[] { new ParameterRawData(ParameterNames.SetBusinessLogicState, RtdbDataConverter.ToRaw(9u)) });
+                    ParamsWrite(new[] { new ParameterRawData(ParameterNames.SetBusinessLogicState, RtdbDataConverter.ToRaw((uint)BoardBusinessLogicStates.Fireplace)) });
                     Task.Delay(1500).Wait();
                 }
                 else if (dataManager.CurrentBLState.Value == BoardBusinessLogicStates.Summer)
                 {
-                    ParamsWrite(new[] { new ParameterRawData(ParameterNames.SetBusinessLogicState, RtdbDataConverter.ToRaw(6u)) });
+                    ParamsWrite(new[] { new ParameterRawData(ParameterNames.SetBusinessLogicState, RtdbDataConverter.ToRaw((uint)BoardBusinessLogicStates.Summer)) });
                     Task.Delay(1500).Wait();
                 }
-                ParamsWrite(new[] { new ParameterRawData(ParameterNames.SetBusinessLogicState, RtdbDataConverter.ToRaw((uint)ms)) });
+                ParamsWrite(new[] { new ParameterRawData(ParameterNames.SetBusinessLogicState, RtdbDataConverter.ToRaw((uint)state)) });
             };
-            UnitModeChanged += ms =>
+            UnitModeChanged += mode =>
             {
-                ParamsWrite(new[] { new ParameterRawData(ParameterNames.UnitMode, RtdbDataConverter.ToRaw((uint)ms)) });
+                ParamsWrite(new[] { new ParameterRawData(ParameterNames.UnitMode, RtdbDataConverter.ToRaw((uint)mode)) });
             };
             ConnectionLost -= LostConnection;
             ConnectionLost += LostConnection;
@@ -519,16 +515,14 @@ namespace Valbetra.Uvc.Mobile.ViewModels
         {
             Mvx.Trace("Click setting");
 
-            var bunlde = new MvxBundle(new Dictionary<string, string>(Bundle.Data));
-            ShowViewModel<SettingsViewModel>(bunlde);
+            ShowViewModel<SettingsViewModel>(new MvxBundle(new Dictionary<string, string>(Bundle.Data)));
         }
 
         void DoShowAboutCommand()
         {
             Mvx.Trace("Click about");
 
-            var bunlde = new MvxBundle(new Dictionary<string, string>(Bundle.Data));
-            ShowViewModel<AboutViewModel>(bunlde);
+            ShowViewModel<AboutViewModel>(new MvxBundle(new Dictionary<string, string>(Bundle.Data)));
         }
 
         public CommandsListViewModel SelectedCommand
@@ -864,9 +858,9 @@ namespace Valbetra.Uvc.Mobile.ViewModels
                     RaisePropertyChanged(() => TubeImg);
                     RaisePropertyChanged(() => TubeImgLand);
                     RaisePropertyChanged(() => IsEnableFan);
-                    RaisePropertyChanged(()=>IsBypassAutoEdabled);
-                    RaisePropertyChanged(() => IsBypassManualEdabled);
-                    RaisePropertyChanged(() => IsBypassSummerEdabled);
+                    RaisePropertyChanged(()=>IsBypassAutoEnabled);
+                    RaisePropertyChanged(() => IsBypassManualEnabled);
+                    RaisePropertyChanged(() => IsBypassSummerEnabled);
                     RaisePropertyChanged(() => IsBypassAuto);
                 }
 	        }
@@ -887,11 +881,11 @@ namespace Valbetra.Uvc.Mobile.ViewModels
         #endregion
         #region [+] CO2 region
 
-        UIntRtdbDataHandler co2SensHander;
+        UIntRtdbDataHandler co2SensHandler;
 
-        private void PrecessCo2()
+        private void ProcessCo2()
 	    {
-	        CO2Value = co2SensHander.Value;
+	        CO2Value = co2SensHandler.Value;
 	        string img = "CO2_0.png";
 	        if (CO2Value > levelBoard1 && CO2Value < levelBoard2)
 	        {
@@ -973,11 +967,11 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 
         #region [+] RH region
 
-        UIntRtdbDataHandler rhSensHander;
+        UIntRtdbDataHandler rhSensHandler;
 
         private void ProcessRh()
 	    {
-	        RHValue = rhSensHander.Value;
+	        RHValue = rhSensHandler.Value;
             string img = "RH_0.png";
 	        if (RHValue > 24)
 	        {
@@ -1164,13 +1158,13 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 	        {
 	            if (isBypassManual == false && isBypassSummer == false)
 	            {
-	                if(IsBypassAutoEdabled)
+	                if(IsBypassAutoEnabled)
                     {
 	                    isBypassAuto = true;
 	                    IsBypassIcon = "auto_small_icon.png";
 	                    RaisePropertyChanged(() => IsBypassIcon);
 	                }
-	                if (!isBpEdabled || isStandbyMode)
+	                if (!isBypassEnabled || isStandbyMode)
 	                {
 	                    isBypassAuto = false;
                         IsBypassIcon = null;
@@ -1195,7 +1189,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 	                    IsBypassIcon = "auto_small_icon.png";
                         RaisePropertyChanged(() => IsBypassIcon);
                     }
-	                if (!isBpEdabled)
+	                if (!isBypassEnabled)
 	                {
 	                    IsBypassIcon = null;
                         RaisePropertyChanged(() => IsBypassIcon);
@@ -1228,9 +1222,9 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 	                RaisePropertyChanged(() => IsBypassAuto);
 
 
-	                RaisePropertyChanged(()=>IsBypassManualEdabled);
-	                RaisePropertyChanged(() => IsBypassSummerEdabled);
-	                RaisePropertyChanged(() => IsBypassAutoEdabled);
+	                RaisePropertyChanged(()=>IsBypassManualEnabled);
+	                RaisePropertyChanged(() => IsBypassSummerEnabled);
+	                RaisePropertyChanged(() => IsBypassAutoEnabled);
 	            }
 	        }
         }
@@ -1331,14 +1325,14 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 
         #region [+] Filter region
 
-        private void ProcessFilter(FilterRtdbDataHandler _filterTime)
+        private void ProcessFilter(FilterRtdbDataHandler filterHandler)
 		{
 			try
 			{
-				PollutionLevels _level = _filterTime.Value;
-				if (FilterValue != (uint)_level)
+				PollutionLevels level = filterHandler.Value;
+				if (FilterValue != (uint)level)
 				{
-				    FilterValue = (uint) _level;
+				    FilterValue = (uint) level;
 				}
 			}
 			catch (Exception)
@@ -1366,7 +1360,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
         }
 
 		uint filterValue;
-		FilterRtdbDataHandler filterTime;
+		FilterRtdbDataHandler filterPollution;
 		UIntRtdbDataHandler filterRemainingTime;
 
         #region [+] RGB Filter Image
@@ -1514,17 +1508,16 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 	    {
             IsAlarmsVibible = false;
             RaisePropertyChanged(() => IsAlarmsVibible);
-	        var p = new ParameterRawData(ParameterNames.EALARM_ACK, RtdbDataConverter.ToRaw(lastActiveAlarm.Value));
-	        ParamsWrite(p);
+	        ParamsWrite(new ParameterRawData(ParameterNames.EALARM_ACK, RtdbDataConverter.ToRaw(lastActiveAlarm.Value)));
         }
         #endregion
 
-        public event Action<uint> AcknowledjeLastActiveAlarmRequest;
+        public event Action<uint> AcknowledgeLastActiveAlarmRequest;
 
 
-        void RaiseAcknowledjeLastActiveAlarmRequest()
+        void RaiseAcknowledgeLastActiveAlarmRequest()
 	    {
-	        var h = AcknowledjeLastActiveAlarmRequest;
+	        var h = AcknowledgeLastActiveAlarmRequest;
 	        if (h != null)
 	        {
 	            h(lastActiveAlarm.Value);
@@ -1663,9 +1656,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 
 		private void ProcessT5()
 		{
-			var isVisible = hrcIsEnabled && !t5Is88;
-
-			IsT5Visible = isVisible;
+			IsT5Visible = hrcIsEnabled && !t5Is88;
 			RaisePropertyChanged(() => IsT5Visible);
 		}
 
@@ -1680,7 +1671,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 			lastActiveAlarm.Changed += LastAlarmChanged;
         }
 
-	    private void UnitModeHadle(UnitModes unitModeValue)
+	    private void HandleUnitMode(UnitModes unitModeValue)
 	    {
             IsProgramAuto = (unitModeValue & UnitModes.Auto) == UnitModes.Auto;
             IsProgramAway = (unitModeValue & UnitModes.Away) == UnitModes.Away;
@@ -1767,15 +1758,14 @@ namespace Valbetra.Uvc.Mobile.ViewModels
             }
         }
 
-        private void DoChangeFanValue(uint obj)
+        private void DoChangeFanValue(uint fanLevel)
 	    {
-            if (isManual == false && speedfanvalue != obj)
+            if (isManual == false && speedfanvalue != fanLevel)
             {
                 OnUnitModeChanged(UnitModes.Manual);
             }
-            speedfanvalue = obj;
-            var p = new[] { new ParameterRawData(ParameterNames.SpeedFan, RtdbDataConverter.ToRaw(speedfanvalue)) };
-            ParamsWrite(p);
+            speedfanvalue = fanLevel;
+            ParamsWrite(new[] { new ParameterRawData(ParameterNames.SpeedFan, RtdbDataConverter.ToRaw(speedfanvalue)) });
 	        FanModeShow();
         }
 
@@ -1792,8 +1782,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
                         speedfanvalue = 1;
                     }
                 }
-                var p = new[] { new ParameterRawData(ParameterNames.SpeedFan, RtdbDataConverter.ToRaw(speedfanvalue)) };
-                ParamsWrite(p);
+                ParamsWrite(new[] { new ParameterRawData(ParameterNames.SpeedFan, RtdbDataConverter.ToRaw(speedfanvalue)) });
             }
             else
             {
@@ -1819,8 +1808,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
                         speedfanvalue = 1;
                     }
                 }
-                var p = new[] { new ParameterRawData(ParameterNames.SpeedFan, RtdbDataConverter.ToRaw(speedfanvalue)) };
-                ParamsWrite(p);
+                ParamsWrite(new[] { new ParameterRawData(ParameterNames.SpeedFan, RtdbDataConverter.ToRaw(speedfanvalue)) });
             }
             else
             {
@@ -1931,8 +1919,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
         {
             Mvx.Trace("Click help");
 
-            var bunlde = new MvxBundle(new Dictionary<string, string>(Bundle.Data));
-            ShowViewModel<HelpViewModel>(bunlde);
+            ShowViewModel<HelpViewModel>(new MvxBundle(new Dictionary<string, string>(Bundle.Data)));
         }
 
         void DoSetBypassAuto()
@@ -2008,10 +1995,10 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 
         private void AttachToHandlers(FloatRtdbDataHandler t1, FloatRtdbDataHandler t2, FloatRtdbDataHandler t3, FloatRtdbDataHandler t4, FloatRtdbDataHandler t5,
 			BoolRtdbDataHandler isHeatRecoveryRtdbDataHandler, UIntRtdbDataHandler co2, UIntRtdbDataHandler rh, UIntRtdbDataHandler unitMode, 
-			FilterRtdbDataHandler filter, UIntRtdbDataHandler filterRemTime, UIntRtdbDataHandler fanSpeed, SystemComponentsRtdbDataHandler cmpnts,
+			FilterRtdbDataHandler filter, UIntRtdbDataHandler filterRemTime, UIntRtdbDataHandler fanSpeed, SystemComponentsRtdbDataHandler components,
             ActiveComponetsRtdbDataHandler activeComponents, ActiveComponetsRtdbDataHandler hacComponents, SystemIdRtdbDataHandler sysId, 
-            BusinessLogicStateRtdbDataHandler blState, MonitoringAlarmRtdbDataHandler monitAlarms, UIntRtdbDataHandler weeklyServoIsBad,
-            Co2VocRtdbDataHandler co2Voc, UIntRtdbDataHandler ppm1Unit, UIntRtdbDataHandler ppm2Unit, UIntRtdbDataHandler ppm3Unit, UIntRtdbDataHandler ppm1External, UIntRtdbDataHandler ppm2External, UIntRtdbDataHandler ppm3External, UIntRtdbDataHandler FANStep0Setting, UIntRtdbDataHandler uBypassActualState)
+            BusinessLogicStateRtdbDataHandler blState, MonitoringAlarmRtdbDataHandler monitoringAlarms, UIntRtdbDataHandler weeklyServoIsBad,
+            Co2VocRtdbDataHandler co2Voc, UIntRtdbDataHandler ppm1Unit, UIntRtdbDataHandler ppm2Unit, UIntRtdbDataHandler ppm3Unit, UIntRtdbDataHandler ppm1External, UIntRtdbDataHandler ppm2External, UIntRtdbDataHandler ppm3External, UIntRtdbDataHandler fanStep0Setting, UIntRtdbDataHandler bypassActualState)
 		{
 			try
 			{
@@ -2042,9 +2029,9 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 				{
 					IsHeatRecovery = isHeatRecoveryRtdbDataHandler.Value;
 				};
-			    uBypassActualState.Changed += () =>
+			    bypassActualState.Changed += () =>
 			    {
-			        switch ((BypassActualState) uBypassActualState.Value)
+			        switch ((BypassActualState) bypassActualState.Value)
 			        {
 			            case BypassActualState.Closed:
 			                IsHeatRecovery = true;
@@ -2062,21 +2049,21 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 			    };
                 unitMode.Changed += () =>
 				{
-				    UnitModeHadle((UnitModes) unitMode.Value);
+				    HandleUnitMode((UnitModes) unitMode.Value);
 				};
-				filterTime = filter;
-				filterTime.Changed += () =>
+				filterPollution = filter;
+				filterPollution.Changed += () =>
 				{
-					ProcessFilter(filterTime);
+					ProcessFilter(filterPollution);
 				};
 				fanSpeed.Changed += () =>
 				{
 					FanValue = fanSpeed.Value;
 					speedfanvalue = fanSpeed.Value;
 				};
-				FANStep0Setting.Changed += () =>
+				fanStep0Setting.Changed += () =>
 				{
-				    if ((FANStep0Setting.Value>>24)==1)
+				    if ((fanStep0Setting.Value>>24)==1)
 				    {
 				        bFANStep0Ena = 1;
 				    }
@@ -2090,19 +2077,19 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 				    }
 				    RaisePropertyChanged(() => IsEnableFan0);
                 };
-				co2SensHander = co2;
-				co2SensHander.Changed += PrecessCo2;
-				rhSensHander = rh;
-				rhSensHander.Changed += ProcessRh;
-				cmpnts.Changed += () =>
+				co2SensHandler = co2;
+				co2SensHandler.Changed += ProcessCo2;
+				rhSensHandler = rh;
+				rhSensHandler.Changed += ProcessRh;
+				components.Changed += () =>
 				{
-					IsVocSensEnabled = cmpnts.CheckComponent(BoardComponents.VocSens);
-					IsRhSensEnabled = cmpnts.CheckComponent(BoardComponents.RhSens);
-                    IsServoflowComponentDisabled = !cmpnts.CheckComponent(BoardComponents.Servoflow);
-                    IsServoflowComponentEnabled = cmpnts.CheckComponent(BoardComponents.Servoflow);
-                    ProcessFilter(filterTime);
+					IsVocSensEnabled = components.CheckComponent(BoardComponents.VocSens);
+					IsRhSensEnabled = components.CheckComponent(BoardComponents.RhSens);
+                    IsServoflowComponentDisabled = !components.CheckComponent(BoardComponents.Servoflow);
+                    IsServoflowComponentEnabled = components.CheckComponent(BoardComponents.Servoflow);
+                    ProcessFilter(filterPollution);
 					ProcessRh();
-					PrecessCo2();
+					ProcessCo2();
 					RaisePropertyChanged(()=>IsEnableProgramAuto);
 					RaisePropertyChanged(()=>StrRemainingTime);
                     RaisePropertyChanged(()=>IsServoflowComponentEnabled);
@@ -2124,20 +2111,20 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 				hacComponents.Changed += () =>
 				{
 					IsCo2SensEnabled = hacComponents.CheckComponent(Components.CO2Sensor);
-					PrecessCo2();
+					ProcessCo2();
 				};
 				blState.Changed += () =>
 				{
 					IsSummerMode = blState.Value == BoardBusinessLogicStates.Summer;
 					IsStandbyMode = blState.Value == BoardBusinessLogicStates.Standby;
 				};
-				monitAlarms.Changed += () =>
+				monitoringAlarms.Changed += () =>
 				{
-					Alarms = monitAlarms.Alarms;
-                    if (oldAlarmValue != monitAlarms.Value)
+					Alarms = monitoringAlarms.Alarms;
+                    if (oldAlarmValue != monitoringAlarms.Value)
 					{
-                        oldAlarmValue = monitAlarms.Value;
-                        if (monitAlarms.Value == 0)
+                        oldAlarmValue = monitoringAlarms.Value;
+                        if (monitoringAlarms.Value == 0)
 					    {
 					        IsAlarmsVibible = false;
 					        RaisePropertyChanged(() => IsAlarmsVibible);
@@ -2148,11 +2135,11 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 					        RaisePropertyChanged(() => IsAlarmsVibible);
                             var s = new StringBuilder();
 
-					        foreach (MonitoringAlarms amask in Enum.GetValues(typeof (MonitoringAlarms)))
+					        foreach (MonitoringAlarms alarm in Enum.GetValues(typeof (MonitoringAlarms)))
 					        {
-					            if (monitAlarms.Check(amask))
+					            if (monitoringAlarms.Check(alarm))
 					            {
-					                s.AppendFormat("{0}; ", GetNameAndDescript(GetAlarmIdByMonitoringAlarm(amask)));
+					                s.AppendFormat("{0}; ", GetNameAndDescript(GetAlarmIdByMonitoringAlarm(alarm)));
 					            }
                                 
 					        }
@@ -2167,7 +2154,7 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 				{
 
 				    lastWeekServoIsBad = weeklyServoIsBad.Value == 1;
-					ProcessFilter(filterTime);
+					ProcessFilter(filterPollution);
 				};
 
 				co2Voc.Changed += () =>
@@ -2299,11 +2286,11 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 				        bypassTmaxOldValueFromBoard = dataManager.BypassTmax.Value;
 				        if (Math.Abs(dataManager.BypassTmax.Value - 0) < 0.001)
 				        {
-                            IsBypassEdabled = false;
+                            IsBypassEnabled = false;
                         }
 				        else
 				        {
-                            IsBypassEdabled = true;
+                            IsBypassEnabled = true;
                         }
 				    }
                 };
@@ -2333,8 +2320,8 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 			}
         }
 
-	    bool isBpAutoEdabled;
-	    public bool IsBypassAutoEdabled
+	    bool isBypassAutoEnabled;
+	    public bool IsBypassAutoEnabled
 	    {
 	        get
 	        {
@@ -2344,17 +2331,17 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 	            }
 	            else
 	            {
-	                return IsBypassEdabled;
+	                return IsBypassEnabled;
 	            }
 	        }
 	        set
 	        {
-	            isBpAutoEdabled = value;
-	            RaisePropertyChanged(() => IsBypassAutoEdabled);
+	            isBypassAutoEnabled = value;
+	            RaisePropertyChanged(() => IsBypassAutoEnabled);
 	        }
 	    }
-	    bool isBpManualEdabled;
-	    public bool IsBypassManualEdabled
+	    bool isBypassManualEnabled;
+	    public bool IsBypassManualEnabled
 	    {
 	        get
 	        {
@@ -2364,17 +2351,17 @@ namespace Valbetra.Uvc.Mobile.ViewModels
 	            }
 	            else
 	            {
-	                return IsBypassEdabled;
+	                return IsBypassEnabled;
 	            }
 	        }
 	        set
 	        {
-	            isBpManualEdabled = value;
-	            RaisePropertyChanged(() => IsBypassManualEdabled);
+	            isBypassManualEnabled = value;
+	            RaisePropertyChanged(() => IsBypassManualEnabled);
 	        }
 	    }
-        bool isBpSummerEdabled;
-	    public bool IsBypassSummerEdabled
+        bool isBypassSummerEnabled;
+	    public bool IsBypassSummerEnabled
 	    {
 	        get
 	        {
@@ -2389,21 +2376,21 @@ namespace Valbetra.Uvc.Mobile.ViewModels
             }
 	        set
 	        {
-	            isBpSummerEdabled = value;
-	            RaisePropertyChanged(() => IsBypassSummerEdabled);
+	            isBypassSummerEnabled = value;
+	            RaisePropertyChanged(() => IsBypassSummerEnabled);
 	        }
 	    }
 
-	    public bool IsBypassEdabled
+	    public bool IsBypassEnabled
         {
-	        get { return isBpEdabled; }
+	        get { return isBypassEnabled; }
 	        set
             {
-	            isBpEdabled = value;
-	            RaisePropertyChanged(() => IsBypassEdabled);
-	            RaisePropertyChanged(() => IsBypassAutoEdabled);
-	            RaisePropertyChanged(() => IsBypassManualEdabled);
-	            RaisePropertyChanged(() => IsBypassSummerEdabled);
+	            isBypassEnabled = value;
+	            RaisePropertyChanged(() => IsBypassEnabled);
+	            RaisePropertyChanged(() => IsBypassAutoEnabled);
+	            RaisePropertyChanged(() => IsBypassManualEnabled);
+	            RaisePropertyChanged(() => IsBypassSummerEnabled);
 	            RaisePropertyChanged(() => IsBypassAuto);
 	        }
 	    }
