@@ -4,14 +4,14 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.DataTypes
     /// Пара данных
     /// </summary>
     /// 
-    /// <typeparam name="THight">Тип хай-значения</typeparam>
+    /// <typeparam name="THigh">Тип хай-значения</typeparam>
     /// <typeparam name="TLow">Тип лоу-значения</typeparam>
-    public struct PairData<THight, TLow> where THight : struct where TLow : struct
+    public struct PairData<THigh, TLow> where THigh : struct where TLow : struct
     {
         /// <summary>
         /// Хай значение
         /// </summary>
-        private readonly THight high;
+        private readonly THigh high;
 
         /// <summary>
         /// Лоу значение
@@ -24,7 +24,7 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.DataTypes
         /// 
         /// <param name="high">Хай-значение</param>
         /// <param name="low">Лоу-значение</param>
-        public PairData(THight high, TLow low)
+        public PairData(THigh high, TLow low)
         {
             // PairData is a readonly pair in which the first value is the high or first part, as
             // the DataConverter splits return it.
@@ -35,7 +35,7 @@ namespace Valbetra.Uvc.Mobile.Connection.Protocol.DataTypes
         /// <summary>
         /// Хай значение
         /// </summary>
-        public THight High
+        public THigh High
         {
             get { return high; }
         }
