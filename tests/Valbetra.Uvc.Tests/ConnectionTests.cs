@@ -146,10 +146,10 @@ namespace Valbetra.Uvc.Tests
             var req = new X03RtuRequestMessage(1, new Word((int)name * 2), new Word(2), true);
             var resp = MessageParser.ParseToX03RtuResponse(await transport.SendAsync(req.ToBytes(), 1, Timeout));
 
-            byte[] pars = new byte[4];
-            Buffer.BlockCopy(BitConverter.GetBytes(resp.RegistersData[0].Value), 0, pars, 0, 2);
-            Buffer.BlockCopy(BitConverter.GetBytes(resp.RegistersData[1].Value), 0, pars, 2, 2);
-            return BitConverter.ToUInt32(pars, 0);
+            byte[] bytes = new byte[4];
+            Buffer.BlockCopy(BitConverter.GetBytes(resp.RegistersData[0].Value), 0, bytes, 0, 2);
+            Buffer.BlockCopy(BitConverter.GetBytes(resp.RegistersData[1].Value), 0, bytes, 2, 2);
+            return BitConverter.ToUInt32(bytes, 0);
         }
     }
 }
